@@ -13,6 +13,11 @@ namespace VALDANO
         public static ZalriLinDataLib DataLibrary { get; set; } = new ZalriLinDataLib();
 
         /// <summary>
+        /// 数据实例（与DataLibrary为同一对象）
+        /// </summary>
+        public static ZalriLinDataLib VALDANO { get { return DataLibrary; } }
+
+        /// <summary>
         /// 模式类型 出厂商家 普通用户
         /// </summary>
         public static OperatorMode THOperatorMode = OperatorMode.None;
