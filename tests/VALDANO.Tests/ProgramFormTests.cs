@@ -1,0 +1,39 @@
+using System;
+using System.Text;
+using Xunit;
+
+namespace VALDANO.Tests
+{
+    public class ProgramFormTests
+    {
+        [Fact]
+        public void ReadDecodesTheRadiosChannelsAndDeviceInformation()
+        {
+            App.Start();
+            byte[] image = new byte[250 * 64];
+            // Channel 1 (block 64, first half): 145.00625 MHz RX, 145.5 MHz TX, 88.5 Hz, D023N.
+            BitConverter.GetBytes(14500625u).CopyTo(image, 64 * 64);
+            BitConverter.GetBytes(14550000u).CopyTo(image, 64 * 64 + 4);
+            BitConverter.GetBytes((ushort)885).CopyTo(image, 64 * 64 + 8);
+            BitConverter.GetBytes((ushort)(0x8000 + 19)).CopyTo(image, 64 * 64 + 10);
+            image[64 * 64 + 12] = 1;
+            Encoding.Unicode.GetBytes("CALL").CopyTo(image, 64 * 64 + 16);
+            using (Radio radio = new Radio("--serial SN00042 --model R1 --range 136-174", image))
+            {
+                var messages = App.RunModal(new ProgramForm(true));
+                Assert.Equal(new[] { "操作成功" }, messages);
+            }
+            ZalriLinDataLib data = Renvenex.DataLibrary;
+            Assert.Equal("SN00042", data.deviceInfo.SerialNumber);
+            Assert.Equal("R1", data.deviceInfo.ModelName);
+            Assert.Equal(136m, data.minFrequency);
+            Assert.Equal(174m, data.maxFrequency);
+            Assert.Equal(145.00625m, data.frequency[0, 0]);
+            Assert.Equal(145.5m, data.frequency[1, 0]);
+            Assert.Equal("88.5", data.subAudio[0, 0]);
+            Assert.Equal("D023N", data.subAudio[1, 0]);
+            Assert.Equal("CALL", data.channelName[0]);
+            Assert.Equal(0m, data.frequency[0, 1]);
+        }
+    }
+}

@@ -1,0 +1,143 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using VALDANO;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace VALDANO.Tests
+{
+    /// <summary>
+    /// Starts the program's shared state as Program.Main does, and runs its dialogs.
+    /// </summary>
+    public static class App
+    {
+        private static readonly List<string> copied = new List<string>();
+
+        /// <summary>
+        /// The test host's folder is Application.StartupPath, where the program looks for its
+        /// files: the language files, model.json and Res/ are put there for the run.
+        /// </summary>
+        static App()
+        {
+            string from = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/');
+            string to = Application.StartupPath;
+            if (from != to)
+            {
+                foreach (string file in Directory.GetFiles(from, "*", SearchOption.AllDirectories))
+                {
+                    string relative = file.Substring(from.Length + 1);
+                    if (relative.StartsWith("lang/") || relative.StartsWith("Res/") || relative == "model.json")
+                    {
+                        string target = Path.Combine(to, relative);
+                        Directory.CreateDirectory(Path.GetDirectoryName(target));
+                        File.Copy(file, target, true);
+                        copied.Add(target);
+                    }
+                }
+                AppDomain.CurrentDomain.ProcessExit += (s, e) => copied.ForEach(File.Delete);
+            }
+        }
+
+        /// <summary>
+        /// Loads the UI texts in the given language and resets the radio data and roles.
+        /// </summary>
+        public static void Start(string lang = "en-US")
+        {
+            Properties.Settings.Default.Lang = lang;
+            Assert.True(ZalriLinUITextLib.InitUITextLab());
+            Renvenex.DataLibrary = new ZalriLinDataLib();
+            Renvenex.DataLibrary.InitData();
+            Renvenex.helper = new Model.Helper { Channel = true, Device = true };
+            Renvenex.THOperatorMode = OperatorMode.None;
+            Renvenex.SuperMode = false;
+            Renvenex.WriteHardInfo = false;
+            Renvenex.AutoAddSerialNo = false;
+            Renvenex.AddSerialNo = "";
+        }
+
+        /// <summary>
+        /// Shows a form modally, answering each message box it raises; returns their texts.
+        /// </summary>
+        public static List<string> RunModal(Form form)
+        {
+            List<string> messages = new List<string>();
+            FieldInfo text = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic)
+                .GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms)
+                {
+                    if (text.DeclaringType.IsInstanceOfType(open) && open.Visible)
+                    {
+                        messages.Add((string)text.GetValue(open));
+                        open.Close();
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+            form.ShowDialog();
+            timer.Dispose();
+            return messages;
+        }
+
+        public static string RepoPath(string relative)
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "VALDANO.sln")))
+            {
+                dir = Path.GetDirectoryName(dir.TrimEnd('/'));
+            }
+            return Path.Combine(dir, relative);
+        }
+    }
+
+    /// <summary>
+    /// The radio stand-in (stubs/radio/radio.py) on a pty, for the length of a test.
+    /// </summary>
+    public sealed class Radio : IDisposable
+    {
+        private readonly Process process;
+        public readonly string Port;
+        public readonly string Image;
+
+        public Radio(string options = "", byte[] image = null)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "radio-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            Port = Path.Combine(dir, "port");
+            Image = Path.Combine(dir, "radio.img");
+            if (image != null)
+            {
+                File.WriteAllBytes(Image, image);
+            }
+            process = Process.Start(new ProcessStartInfo("python3",
+                $"\"{App.RepoPath("stubs/radio/radio.py")}\" --port \"{Port}\" --image \"{Image}\" {options}")
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+            });
+            Assert.StartsWith("radio ready", process.StandardOutput.ReadLine());
+            Renvenex.DataLibrary.portName = Port;
+        }
+
+        public byte[] Block(int index)
+        {
+            byte[] block = new byte[64];
+            Array.Copy(File.ReadAllBytes(Image), index * 64, block, 0, 64);
+            return block;
+        }
+
+        public void Dispose()
+        {
+            process.Kill();
+            process.WaitForExit();
+        }
+    }
+}
