@@ -35,5 +35,51 @@ namespace VALDANO.Tests
             Assert.Equal("CALL", data.channelName[0]);
             Assert.Equal(0m, data.frequency[0, 1]);
         }
+    
+        [Fact]
+        public void WriteSendsTheChannelsAndTodaysDateToTheRadio()
+        {
+            App.Start();
+            ZalriLinDataLib data = Renvenex.DataLibrary;
+            data.frequency[0, 3] = 435.0125m;
+            data.frequency[1, 3] = 430m;
+            data.subAudio[0, 3] = "D754I";
+            data.channelName[3] = "Repeater";
+            using (Radio radio = new Radio("--serial SN00001"))
+            {
+                Assert.Equal(new[] { "操作成功" }, App.RunModal(new ProgramForm(false)));
+                byte[] block = radio.Block(65);
+                Assert.Equal(43501250u, BitConverter.ToUInt32(block, 32));
+                Assert.Equal(43000000u, BitConverter.ToUInt32(block, 36));
+                Assert.Equal(0x8000 + 0x4000 + 492, BitConverter.ToUInt16(block, 40));
+                Assert.Equal("Repeater", Encoding.Unicode.GetString(block, 48, 16));
+                Assert.Equal(DateTime.Now.ToString("yyyyMMdd"), Encoding.ASCII.GetString(radio.Block(8), 0, 8));
+                // Without a role the device information is not written: the radio keeps its own.
+                Assert.Equal("SN00001", Encoding.ASCII.GetString(radio.Block(16), 48, 7));
+            }
+        }
+
+        [Fact]
+        public void EachFailureShowsItsMessage()
+        {
+            App.Start();
+            Renvenex.DataLibrary.portName = "/nonexistent/port";
+            Assert.Equal(new[] { "Failed to open the serial port" }, App.RunModal(new ProgramForm(true)));
+
+            Renvenex.DataLibrary.password = "0000";
+            using (new Radio("--password 1234"))
+            {
+                Assert.Equal(new[] { "Wrong password" }, App.RunModal(new ProgramForm(true)));
+            }
+            using (new Radio("--stop-after 10"))
+            {
+                Assert.Equal(new[] { "Communication interrupted" }, App.RunModal(new ProgramForm(true)));
+            }
+            using (Radio radio = new Radio())
+            {
+                radio.Pause();
+                Assert.Equal(new[] { "No response from the radio" }, App.RunModal(new ProgramForm(true)));
+            }
+        }
     }
 }

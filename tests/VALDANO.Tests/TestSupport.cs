@@ -134,6 +134,14 @@ namespace VALDANO.Tests
             return block;
         }
 
+        /// <summary>
+        /// Stops the radio answering while its port stays open.
+        /// </summary>
+        public void Pause()
+        {
+            Process.Start("kill", "-STOP " + process.Id).WaitForExit();
+        }
+
         public void Dispose()
         {
             process.Kill();
