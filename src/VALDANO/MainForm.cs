@@ -22,7 +22,6 @@ namespace VALDANO
         private System.Windows.Forms.ToolStripMenuItem ReadMenuItem;
         private System.Windows.Forms.ToolStripMenuItem WriteMenuItem;
         private System.Windows.Forms.ToolStripMenuItem PortMenuItem;
-        private System.Windows.Forms.ToolStripComboBox PortComboBox;
         private System.Windows.Forms.ToolStripMenuItem OperatorMenuItem;
         private System.Windows.Forms.ToolStripMenuItem AboutMenuItem;
 
@@ -63,16 +62,6 @@ namespace VALDANO
             PortMenuItem.Text = ZalriLinUITextLib.uiTextArry[1][1];
             OperatorMenuItem.Text = ZalriLinUITextLib.uiTextArry[1][2];
             AboutMenuItem.Text = ZalriLinUITextLib.uiTextArry[9][0];
-
-            PortComboBox.Items.AddRange(SerialPort.GetPortNames());
-            if (!string.IsNullOrEmpty(Renvenex.DataLibrary.portName))
-            {
-                PortComboBox.Text = Renvenex.DataLibrary.portName;
-            }
-            else if (PortComboBox.Items.Count > 0)
-            {
-                PortComboBox.SelectedIndex = 0;
-            }
         }
 
         /// <summary>
@@ -141,19 +130,30 @@ namespace VALDANO
             }
         }
 
-        private void PortComboBox_TextChanged(object sender, EventArgs e)
+        /// <summary>
+        /// 选择串口：本机串口列表，也可直接输入路径
+        /// </summary>
+        private void PortMenuItem_Click(object sender, EventArgs e)
         {
-            Renvenex.DataLibrary.portName = PortComboBox.Text;
+            ComboBox cboPort = new ComboBox();
+            cboPort.Items.AddRange(SerialPort.GetPortNames());
+            cboPort.Text = Renvenex.DataLibrary.portName;
+            string portName = AskText(PortMenuItem.Text, cboPort);
+            if (portName != null)
+            {
+                Renvenex.DataLibrary.portName = portName;
+            }
         }
 
         private void OperatorMenuItem_Click(object sender, EventArgs e)
         {
-            string password = AskPassword();
-            if (password == null)
+            TextBox txtPassword = new TextBox();
+            txtPassword.PasswordChar = '*';
+            string password = AskText(OperatorMenuItem.Text, txtPassword);
+            if (password != null)
             {
-                return;
+                SetOperatorMode(password);
             }
-            SetOperatorMode(password);
         }
 
         /// <summary>
@@ -188,30 +188,28 @@ namespace VALDANO
         }
 
         /// <summary>
-        /// 密码输入框，取消时返回null
+        /// 输入对话框，返回input的文字，关闭时返回null
         /// </summary>
-        private string AskPassword()
+        private string AskText(string title, Control input)
         {
             using (Form dialog = new Form())
             {
-                TextBox txtPassword = new TextBox();
                 Button okBtn = new Button();
-                dialog.Text = ZalriLinUITextLib.uiTextArry[1][2];
+                dialog.Text = title;
                 dialog.FormBorderStyle = FormBorderStyle.FixedDialog;
                 dialog.StartPosition = FormStartPosition.CenterParent;
                 dialog.ClientSize = new Size(260, 70);
                 dialog.MinimizeBox = false;
                 dialog.MaximizeBox = false;
-                txtPassword.Location = new Point(12, 12);
-                txtPassword.Size = new Size(236, 21);
-                txtPassword.PasswordChar = '*';
+                input.Location = new Point(12, 12);
+                input.Size = new Size(236, 21);
                 okBtn.Location = new Point(173, 40);
                 okBtn.Text = ZalriLinUITextLib.uiTextArry[11][3];
                 okBtn.DialogResult = DialogResult.OK;
-                dialog.Controls.Add(txtPassword);
+                dialog.Controls.Add(input);
                 dialog.Controls.Add(okBtn);
                 dialog.AcceptButton = okBtn;
-                return dialog.ShowDialog(this) == DialogResult.OK ? txtPassword.Text : null;
+                return dialog.ShowDialog(this) == DialogResult.OK ? input.Text : null;
             }
         }
 
@@ -275,7 +273,6 @@ namespace VALDANO
             this.ReadMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.WriteMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.PortMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.PortComboBox = new System.Windows.Forms.ToolStripComboBox();
             this.OperatorMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.AboutMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.MainMenu.SuspendLayout();
@@ -289,7 +286,6 @@ namespace VALDANO
             this.ReadMenuItem,
             this.WriteMenuItem,
             this.PortMenuItem,
-            this.PortComboBox,
             this.OperatorMenuItem,
             this.AboutMenuItem});
             this.MainMenu.Location = new System.Drawing.Point(0, 0);
@@ -308,11 +304,7 @@ namespace VALDANO
             this.WriteMenuItem.Name = "WriteMenuItem";
             this.WriteMenuItem.Click += new System.EventHandler(this.WriteMenuItem_Click);
             this.PortMenuItem.Name = "PortMenuItem";
-            this.PortMenuItem.Enabled = false;
-            this.PortComboBox.Name = "PortComboBox";
-            this.PortComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
-            this.PortComboBox.Size = new System.Drawing.Size(160, 25);
-            this.PortComboBox.TextChanged += new System.EventHandler(this.PortComboBox_TextChanged);
+            this.PortMenuItem.Click += new System.EventHandler(this.PortMenuItem_Click);
             this.OperatorMenuItem.Name = "OperatorMenuItem";
             this.OperatorMenuItem.Click += new System.EventHandler(this.OperatorMenuItem_Click);
             this.AboutMenuItem.Name = "AboutMenuItem";
