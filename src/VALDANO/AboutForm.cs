@@ -40,12 +40,13 @@ namespace VALDANO
 
         private void AboutForm_Load(object sender, EventArgs e)
         {
+            this.InitUItxt();
             this.ThisNameLab.Text = Renvenex.helper.SoftwareName;
             this.ThisVersionLab.Text = Renvenex.helper.Version;
             this.ThisPublishedLab.Text = Renvenex.helper.VersionDate;
             this.linkLabel1.Text = Renvenex.helper.CompanyUrl;
 
-            this.BFTIPBox.Image = Image.FromFile(Path.Combine(Application.StartupPath, @"Res\BFTIP_65_194.png"));
+            this.BFTIPBox.Image = Image.FromFile(Path.Combine(Application.StartupPath, "Res", "BFTIP_65_194.png"));
         }
 
         private void OKBtn_Click(object sender, EventArgs e)

@@ -67,7 +67,7 @@ namespace VALDANO
         /// <summary>
         /// 打开频道窗体（只开一个）
         /// </summary>
-        public FrmChannel ShowChannel()
+        private FrmChannel ShowChannel()
         {
             if (frmChannel == null || frmChannel.IsDisposed)
             {
@@ -82,7 +82,7 @@ namespace VALDANO
         /// <summary>
         /// 打开设备信息窗体（只开一个）
         /// </summary>
-        public FrmDeviceInfo ShowDeviceInfo()
+        private FrmDeviceInfo ShowDeviceInfo()
         {
             if (frmDeviceInfo == null || frmDeviceInfo.IsDisposed)
             {

@@ -19,12 +19,17 @@ namespace VALDANO.Tests
         private static readonly List<string> copied = new List<string>();
 
         /// <summary>
+        /// The test assembly's folder, where the build puts the program and its files.
+        /// </summary>
+        public static readonly string BinPath = Path.GetDirectoryName(typeof(App).Assembly.Location);
+
+        /// <summary>
         /// The test host's folder is Application.StartupPath, where the program looks for its
         /// files: the language files, model.json and Res/ are put there for the run.
         /// </summary>
         static App()
         {
-            string from = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/');
+            string from = BinPath;
             string to = Application.StartupPath;
             if (from != to)
             {
@@ -89,7 +94,7 @@ namespace VALDANO.Tests
 
         public static string RepoPath(string relative)
         {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            string dir = BinPath;
             while (!File.Exists(Path.Combine(dir, "VALDANO.sln")))
             {
                 dir = Path.GetDirectoryName(dir.TrimEnd('/'));
