@@ -70,6 +70,14 @@ namespace VALDANO.Tests
         /// </summary>
         public static List<string> RunModal(Form form)
         {
+            return Answering(() => form.ShowDialog());
+        }
+
+        /// <summary>
+        /// Runs an action, answering each message box it raises; returns their texts.
+        /// </summary>
+        public static List<string> Answering(Action action)
+        {
             List<string> messages = new List<string>();
             FieldInfo text = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic)
                 .GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
@@ -87,7 +95,7 @@ namespace VALDANO.Tests
                 }
             };
             timer.Start();
-            form.ShowDialog();
+            action();
             timer.Dispose();
             return messages;
         }

@@ -18,7 +18,7 @@ namespace VALDANO.DES
         public static string Encrypt(string str)
         {
             DESCryptoServiceProvider des = new DESCryptoServiceProvider();
-            byte[] key = System.Text.Encoding.Unicode.GetBytes(encryptKey);
+            byte[] key = System.Text.Encoding.Unicode.GetBytes(encryptKey).Take(8).ToArray();
             byte[] inputByteArray = Encoding.Unicode.GetBytes(str);
             MemoryStream ms = new MemoryStream();
             CryptoStream cs = new CryptoStream(ms, des.CreateEncryptor(key, key), CryptoStreamMode.Write);
@@ -35,7 +35,7 @@ namespace VALDANO.DES
         public static string Decrypt(string str)
         {
             DESCryptoServiceProvider des = new DESCryptoServiceProvider();
-            byte[] key = System.Text.Encoding.Unicode.GetBytes(encryptKey);
+            byte[] key = System.Text.Encoding.Unicode.GetBytes(encryptKey).Take(8).ToArray();
             byte[] inputByteArray = Convert.FromBase64String(str);
             MemoryStream ms = new MemoryStream();
             CryptoStream cs = new CryptoStream(ms, des.CreateDecryptor(key, key), CryptoStreamMode.Write);
