@@ -411,6 +411,9 @@ namespace VALDANO
             }
             protected override void UpdateEditText()
             {
+                // Mono's base parses the text here while UserEdit is set, which would undo the
+                // value just set; parsing is left to OnValidating.
+                this.UserEdit = false;
                 base.UpdateEditText();
                 // After the base refresh, empty text is filled back in from Value. Then text equal
                 // to the minimum is replaced by MinText.
