@@ -16,8 +16,6 @@ namespace VALDANO.Tests
     /// </summary>
     public static class App
     {
-        private static readonly List<string> copied = new List<string>();
-
         /// <summary>
         /// The test assembly's folder, where the build puts the program and its files.
         /// </summary>
@@ -29,23 +27,36 @@ namespace VALDANO.Tests
         /// </summary>
         static App()
         {
-            string from = BinPath;
             string to = Application.StartupPath;
-            if (from != to)
+            if (BinPath == to)
             {
+                return;
+            }
+            List<string> added = new List<string>();
+            foreach (string name in new[] { "lang", "Res", "model.json" })
+            {
+                string from = Path.Combine(BinPath, name), target = Path.Combine(to, name);
+                if (File.Exists(target) || Directory.Exists(target))
+                {
+                    continue;
+                }
+                added.Add(target);
+                if (File.Exists(from))
+                {
+                    File.Copy(from, target);
+                    continue;
+                }
                 foreach (string file in Directory.GetFiles(from, "*", SearchOption.AllDirectories))
                 {
-                    string relative = file.Substring(from.Length + 1);
-                    if (relative.StartsWith("lang/") || relative.StartsWith("Res/") || relative == "model.json")
-                    {
-                        string target = Path.Combine(to, relative);
-                        Directory.CreateDirectory(Path.GetDirectoryName(target));
-                        File.Copy(file, target, true);
-                        copied.Add(target);
-                    }
+                    string copy = target + file.Substring(from.Length);
+                    Directory.CreateDirectory(Path.GetDirectoryName(copy));
+                    File.Copy(file, copy);
                 }
-                AppDomain.CurrentDomain.ProcessExit += (s, e) => copied.ForEach(File.Delete);
             }
+            AppDomain.CurrentDomain.ProcessExit += (s, e) => added.ForEach(path =>
+            {
+                if (File.Exists(path)) File.Delete(path); else Directory.Delete(path, true);
+            });
         }
 
         /// <summary>
@@ -159,6 +170,7 @@ namespace VALDANO.Tests
         {
             process.Kill();
             process.WaitForExit();
+            Directory.Delete(Path.GetDirectoryName(Image), true);
         }
     }
 }
