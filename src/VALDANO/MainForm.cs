@@ -65,33 +65,17 @@ namespace VALDANO
         }
 
         /// <summary>
-        /// 打开频道窗体（只开一个）
+        /// 打开子窗体（每种只开一个）
         /// </summary>
-        private FrmChannel ShowChannel()
+        private void ShowChild<T>(ref T form) where T : Form, new()
         {
-            if (frmChannel == null || frmChannel.IsDisposed)
+            if (!IsOpen(form))
             {
-                frmChannel = new FrmChannel();
-                frmChannel.MdiParent = this;
+                form = new T();
+                form.MdiParent = this;
             }
-            frmChannel.Show();
-            frmChannel.Activate();
-            return frmChannel;
-        }
-
-        /// <summary>
-        /// 打开设备信息窗体（只开一个）
-        /// </summary>
-        private FrmDeviceInfo ShowDeviceInfo()
-        {
-            if (frmDeviceInfo == null || frmDeviceInfo.IsDisposed)
-            {
-                frmDeviceInfo = new FrmDeviceInfo();
-                frmDeviceInfo.MdiParent = this;
-            }
-            frmDeviceInfo.Show();
-            frmDeviceInfo.Activate();
-            return frmDeviceInfo;
+            form.Show();
+            form.Activate();
         }
 
         private bool IsOpen(Form form)
@@ -101,12 +85,12 @@ namespace VALDANO
 
         private void ChannelMenuItem_Click(object sender, EventArgs e)
         {
-            ShowChannel();
+            ShowChild(ref frmChannel);
         }
 
         private void DeviceInfoMenuItem_Click(object sender, EventArgs e)
         {
-            ShowDeviceInfo();
+            ShowChild(ref frmDeviceInfo);
         }
 
         private void ReadMenuItem_Click(object sender, EventArgs e)
@@ -182,7 +166,7 @@ namespace VALDANO
             if (IsOpen(frmDeviceInfo))
             {
                 frmDeviceInfo.Close();
-                ShowDeviceInfo();
+                ShowChild(ref frmDeviceInfo);
             }
             return true;
         }
