@@ -121,7 +121,7 @@ namespace VALDANO
         /// <summary>
         /// 亚音解码：0为OFF，CTCSS以0.1Hz为单位，DCS为0x8000加八进制码值，反相再加0x4000
         /// </summary>
-        public static string DecodeTone(ushort value)
+        private static string DecodeTone(ushort value)
         {
             if (value == 0)
             {
@@ -138,7 +138,7 @@ namespace VALDANO
         /// <summary>
         /// 亚音编码，DecodeTone的反向
         /// </summary>
-        public static ushort EncodeTone(string subAudio)
+        private static ushort EncodeTone(string subAudio)
         {
             if (string.IsNullOrEmpty(subAudio) || subAudio == Constant.OFF)
             {

@@ -169,7 +169,7 @@ namespace VALDANO
         /// <summary>
         /// 校验和：前count字节之和的低字节
         /// </summary>
-        public static byte CheckSum(byte[] data, int count)
+        private static byte CheckSum(byte[] data, int count)
         {
             int sum = 0;
             for (int i = 0; i < count; i++)
