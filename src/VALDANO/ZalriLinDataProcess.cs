@@ -34,6 +34,7 @@ namespace VALDANO
         {
             Data.password = GetAscii(3, 48, 16);
             Data.deviceInfo.LastProgramDate = GetAscii(8, 0, 8);
+            Data.deviceInfo.SerialNumber = GetAscii(16, 48, 16);
             ReadDeviceInfo();
             if (Renvenex.helper.Channel)
             {
@@ -92,14 +93,14 @@ namespace VALDANO
         }
 
         /// <summary>
-        /// 解码设备信息（块16-19），并由频率范围设定上下限频率
+        /// 解码设备信息（块16-19），序列号保留程序中的值；并由频率范围设定上下限频率
         /// </summary>
         public void ReadDeviceInfo()
         {
             Data.deviceInfo.ModelName = GetAscii(16, 0, 16);
             Data.deviceInfo.HWVersion = GetAscii(16, 16, 16);
             Data.deviceInfo.IMEI = GetAscii(16, 32, 16);
-            Data.deviceInfo.SerialNumber = GetAscii(16, 48, 16);
+            SetAscii(16, 48, 16, Data.deviceInfo.SerialNumber);
             Data.deviceInfo.SWVersion = GetAscii(17, 0, 32);
             Data.deviceInfo.POCVersion = GetAscii(17, 32, 32);
             Data.deviceInfo.BasebandVersion = GetAscii(18, 0, 48);

@@ -95,13 +95,12 @@ namespace VALDANO.Tests
         }
 
         [Fact]
-        public void FactoryAutoIncrementGivesTheNextSerialNumberAfterEachWrite()
+        public void FactoryWritesTheSerialNumberAloneAndAutoIncrementGivesTheNext()
         {
             using (FrmDeviceInfo frm = Open(Renvenex.Factory))
             using (Radio radio = new Radio("--serial OLD"))
             {
                 Click(frm.Controls["chkAutoAdd"]);
-                Click(frm.Controls["checkBox1"]);
                 ToolStripItem write = main.MainMenuStrip.Items.Cast<ToolStripItem>().First(i => i.Text == "Write to Radio");
 
                 Assert.Equal(new[] { "操作成功" }, App.Answering(write.PerformClick));
