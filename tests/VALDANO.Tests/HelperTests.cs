@@ -32,9 +32,9 @@ namespace VALDANO.Tests
             Assert.Equal(data, File.ReadAllBytes(back));
 
             Assert.Equal(-404, FileEncryptTool.Decrypt(secret, back, "other"));
-            Assert.NotEqual(data, File.ReadAllBytes(back));
+            Assert.False(File.Exists(back));
             Assert.Equal(-11, FileEncryptTool.Encrypt(plain + ".missing", secret, "pw"));
-            Assert.Equal(-12, FileEncryptTool.Decrypt(secret, back, "pw", null, false));
+            Assert.Equal(-12, FileEncryptTool.Decrypt(secret, plain, "pw", null, false));
         }
 
         [Fact]

@@ -55,6 +55,7 @@ namespace Evrinex.Core.DataUtils.EncryptUtils
             }
             catch (Exception)
             {
+                throw;
             }
             StringBuilder mays = new StringBuilder();
             mays.Append("7a.faq(_>");

@@ -121,6 +121,13 @@ namespace Evrinex.Core.IOUtils.FileUtils
                 catch (Exception)
                 {
                 }
+                try
+                {
+                    System.IO.File.Delete(dstFile);
+                }
+                catch (Exception)
+                {
+                }
             }
             return -404;
         }
