@@ -173,6 +173,7 @@ namespace VALDANO
             this.linkLabel1.TabIndex = 11;
             this.linkLabel1.TabStop = true;
             this.linkLabel1.Text = "linkLabel1";
+            this.linkLabel1.LinkClicked += new LinkLabelLinkClickedEventHandler(this.ThisCopyrightLab_LinkClicked);
             // 
             // AboutForm
             // 

@@ -57,22 +57,27 @@ namespace VALDANO
                 {
                     sw = File.AppendText(Log);
                 }
-                sw.WriteLine("***" + DateTime.Now.ToString());
-                if (ex != null)
+                try
                 {
-                    sw.WriteLine("m：" + ex.ToString());
-                    sw.WriteLine("M：" + ex.Message);
-                    sw.WriteLine("v：" + ex.Source);
-                    sw.WriteLine("T：" + ex.GetType().Name);
-                    // StackTrace is null for an exception that was never thrown, so calling Trim
-                    // here throws a NullReferenceException for such an exception.
-                    sw.WriteLine("t：" + ex.StackTrace.Trim());
-                    sw.WriteLine("x：" + ex.TargetSite);
+                    sw.WriteLine("***" + DateTime.Now.ToString());
+                    if (ex != null)
+                    {
+                        sw.WriteLine("m：" + ex.ToString());
+                        sw.WriteLine("M：" + ex.Message);
+                        sw.WriteLine("v：" + ex.Source);
+                        sw.WriteLine("T：" + ex.GetType().Name);
+                        // StackTrace is null for an exception that was never thrown.
+                        sw.WriteLine("t：" + ex.StackTrace?.Trim());
+                        sw.WriteLine("x：" + ex.TargetSite);
+                    }
+                    sw.WriteLine("q：" + backStr);
+                    sw.WriteLine("=====================忧郁的分割线=====================\n");
+                    sw.Flush();
                 }
-                sw.WriteLine("q：" + backStr);
-                sw.WriteLine("=====================忧郁的分割线=====================\n");
-                sw.Flush();
-                sw.Dispose();
+                finally
+                {
+                    sw.Dispose();
+                }
             }
         }
 

@@ -445,6 +445,13 @@ namespace VALDANO
                     cloumnEX = ChannelDgv.Columns.IndexOf(ChannelDgv.Columns[BandwidthDgvC.Name]);
                     if (cloumnEX > 0)
                     {
+                        // Values above 1 reset to 0, the first item of BandwidthDgvC.
+                        if (Renvenex.VALDANO.bandWidth[indexDgv] > 1)
+                        {
+                            Renvenex.VALDANO.bandWidth[indexDgv] = 0;
+                            alarmFlg = true;
+                        }
+
                         ChannelDgv.Rows[indexDgv].Cells[cloumnEX].Value = BandwidthDgvC.Items[Renvenex.VALDANO.bandWidth[indexDgv]];
                     }
                     #endregion
@@ -809,11 +816,10 @@ namespace VALDANO
                 {
                     #region 取整至5k步進
                     d6 = 5;
-                    // Off-grid values are rounded to the nearest 5 kHz, then moved one step down
-                    // while that stays above minFrequency. Example: 145.0012 MHz gives d5 =
-                    // 145001.2, and 145001.2 / 5 = 29000.24, which rounds to 29000. Minus 1 gives
-                    // 28999, and 28999 * 5 / 1000 = 144.995 MHz.
-                    if (((Math.Floor((d5 / d6) + 0.5M)) - 1) * d6 / 1000 > Renvenex.VALDANO.minFrequency)
+                    // Off-grid values are rounded to the nearest 5 kHz, or one step down when that
+                    // lies above maxFrequency. Example: 145.0012 MHz gives d5 = 145001.2, and
+                    // 145001.2 / 5 = 29000.24, which rounds to 29000, so 145.000 MHz.
+                    if ((Math.Floor((d5 / d6) + 0.5M)) * d6 / 1000 > Renvenex.VALDANO.maxFrequency)
                     {
                         frequency1 = ((Math.Floor((d5 / d6) + 0.5M)) - 1) * d6 / 1000;
                     }
@@ -1097,6 +1103,7 @@ namespace VALDANO
             if (dgv.CurrentCell.GetType().Name == "DataGridViewComboBoxCell")
             {
                 ComboBox cb = (ComboBox)e.Control;
+                cb.SelectedIndexChanged -= new EventHandler(this.comboBox_SelectedIndexChanged);
                 cb.SelectedIndexChanged += new EventHandler(this.comboBox_SelectedIndexChanged);
             }
         }

@@ -326,19 +326,21 @@ namespace VALDANO
                 this.txtBasebandVersion.Text = Renvenex.VALDANO.deviceInfo.BasebandVersion;
                 this.checkBox1.Checked = false;
                 this.checkBox1.Enabled = true;
+                Renvenex.WriteHardInfo = false;
             }
             else if (Renvenex.THOperatorMode == OperatorMode.Manager)
             {
                 this.txtModelName.ReadOnly = false;
                 this.checkBox1.Checked = false;
                 this.checkBox1.Enabled = true;
+                Renvenex.WriteHardInfo = false;
             }
             else
             {
                 this.checkBox1.Enabled = false;
                 this.checkBox1.Checked = false;
-                // Also clears the shared flag, since an unchecked box alone would not undo a value
-                // set by an earlier role.
+                // Each branch also clears the shared flag, since an unchecked box alone would not
+                // undo a value set earlier.
                 Renvenex.WriteHardInfo = false;
             }
             // Roles other than Factory and Manager see blank fields unless SuperMode is on; isLoad

@@ -51,7 +51,7 @@ namespace VALDANO
             else
             {
                 string path1 = Path.Combine(System.Windows.Forms.Application.StartupPath, @"lang/label/lang.zh.ini");
-                string path2 = Path.Combine(System.Windows.Forms.Application.StartupPath, @"lang/lab.en.ini");
+                string path2 = Path.Combine(System.Windows.Forms.Application.StartupPath, @"lang/label/lang.en.ini");
                 // If either file is missing, only the message box is shown and the program ends
                 // without opening the main form.
                 if (!File.Exists(path1) || !File.Exists(path2))

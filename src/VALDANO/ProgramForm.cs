@@ -139,9 +139,14 @@ namespace VALDANO
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ProgramBackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // This test uses only the bar value, not strMessage. The bar reaches maxWriteCount
-            // once the last index has been reported.
-            if (IsRead && ProgramPGBar.Value == maxWriteCount)//如果是读取全部参数 读取成功后给控件赋值.
+            // An exception thrown by the background work counts as an interrupted transfer.
+            if (e.Error != null && string.IsNullOrEmpty(strMessage))
+            {
+                strMessage = strInterruptedMsg;
+            }
+            // This test uses the bar value and e.Error, not strMessage. The bar reaches
+            // maxWriteCount once the last index has been reported.
+            if (IsRead && e.Error == null && ProgramPGBar.Value == maxWriteCount)//如果是读取全部参数 读取成功后给控件赋值.
             {
                 ZalriLinDataLib.ChannelFormDataLoad();
             }
@@ -258,7 +263,7 @@ namespace VALDANO
                     {
                         strMessage = strNoResponseMsg;
                         bfSerialPort.EndProgram();
-                        worker.ReportProgress(167);
+                        worker.ReportProgress(maxWriteCount);
                         return;
                     }
                     //先读取设备信息
@@ -269,8 +274,10 @@ namespace VALDANO
                         for (int i = 16; i <= 19; i++)
                         {
                             Renvenex.DataLibrary.RWCache[i] = new byte[69];
-                            if (bfSerialPort.ReadFrequency(Renvenex.DataLibrary.RWCache[i], (byte)i))
+                            if (!bfSerialPort.ReadFrequency(Renvenex.DataLibrary.RWCache[i], (byte)i))
                             {
+                                strMessage = strInterruptedMsg;
+                                return;
                             }
                         }
                         bdp.ReadDeviceInfo();

@@ -14,10 +14,11 @@ namespace VALDANO
             {
                 int keyAscII = m.WParam.ToInt32();
                 // Lets through only the digits 0-9 (codes 48-57), code 46 (the '.' character), the
-                // codes 35-40 and backspace (8). Any other key returns true, which marks the
-                // message handled so the box never receives it.
+                // codes 35-40 outside a character message (0x0102, WM_CHAR), where they are the
+                // edit keys End to Down and not "#$%&'(", and backspace (8). Any other key returns
+                // true, which marks the message handled so the box never receives it.
                 if ((keyAscII > 47 && keyAscII < 58) || keyAscII == 46//0-9 and "."
-                    || (keyAscII > 34 && keyAscII < 41) || ( keyAscII == 8))//edit key
+                    || (m.Msg != 0x0102 && keyAscII > 34 && keyAscII < 41) || ( keyAscII == 8))//edit key
                 {
                     return base.ProcessKeyPreview(ref m);
                 }
@@ -89,11 +90,12 @@ namespace VALDANO
                 else
                 if (keyAscII < 48 || keyAscII > 57)//main
                 {
-                    // Outside the digit range, only '*', backspace, the codes 35-40, and a-d or
-                    // A-D get through. Everything else is consumed.
+                    // Outside the digit range, only '*', backspace, '#', the codes 35-40 outside a
+                    // character message (the edit keys), and a-d or A-D get through. Everything
+                    // else is consumed.
                     if (keyAscII == 42 || keyAscII == 8 //"*" & Back
                         ||
-                       (keyAscII > 34 && keyAscII < 41)//edit key
+                       (keyAscII > 34 && keyAscII < 41 && (m.Msg != 0x0102 || keyAscII == 35))//edit key, "#"
                         ||
                         (keyAscII > 96 && keyAscII < 101)
                        || (keyAscII > 64 && keyAscII < 69)
@@ -159,9 +161,10 @@ namespace VALDANO
                 else
                 if (keyAscII < 48 || keyAscII > 57)//main
                 {
+                    // Codes 35-40 pass only outside a character message, as the edit keys.
                     if (keyAscII == 8 //Back
                         ||
-                       (keyAscII > 34 && keyAscII < 41)//edit key
+                       (m.Msg != 0x0102 && keyAscII > 34 && keyAscII < 41)//edit key
                         ||
                         (keyAscII > 96 && keyAscII < 103)
                        || (keyAscII > 64 && keyAscII < 71)
@@ -221,7 +224,7 @@ namespace VALDANO
                     {
                         subAudios = "D" + Convert.ToInt32(subAudios).ToString("000") + "N";
                         if (subAudios.IndexOf('8') >= 0 || subAudios.IndexOf('9') >= 0)
-                            subAudios = "023";
+                            subAudios = "D023N";
                         else
                             return subAudios;
                         return subAudios;
@@ -244,7 +247,7 @@ namespace VALDANO
                     {
                         subAudios = "D" + Convert.ToInt32(subAudios).ToString("000") + "I";
                         if (subAudios.IndexOf('8') >= 0 || subAudios.IndexOf('9') >= 0)
-                            subAudios = "306";
+                            subAudios = "D306I";
                         else
                             return subAudios;
                         return subAudios;
@@ -347,7 +350,12 @@ namespace VALDANO
             public override void DownButton()
             {
                 // Stepping below Minimum wraps to Maximum, e.g. with Minimum 0, Maximum 10 and
-                // Increment 1, going down from 0 gives 10.
+                // Increment 1, going down from 0 gives 10. A number typed in the box is taken
+                // first.
+                if (this.UserEdit)
+                {
+                    this.ParseEditText();
+                }
                 decimal value = this.Value - this.Increment;
                 if (value < this.Minimum)
                 {
@@ -378,7 +386,7 @@ namespace VALDANO
                     value = Minimum;
                 }
                 // Rounds half up to a multiple of Increment, e.g. with Increment 2.5, 6 -> 5 and
-                // 6.3 -> 7.5. Rounding up can go above Maximum, and setting Value then throws.
+                // 6.3 -> 7.5. A multiple beyond Maximum or Minimum gives the one a step inside.
                 if ((value % Increment) < (Increment / 2))
                 {
                     value = value - (value % Increment);
@@ -386,6 +394,14 @@ namespace VALDANO
                 else
                 {
                     value = value + (Increment - (value % Increment));
+                }
+                if (value > Maximum)
+                {
+                    value = value - Increment;
+                }
+                else if (value < Minimum)
+                {
+                    value = value + Increment;
                 }
                 this.Value = value;
                 base.OnValidating(e);
@@ -401,7 +417,11 @@ namespace VALDANO
 
             public override void UpButton()
             {
-                // Stepping above Maximum wraps to Minimum.
+                // Stepping above Maximum wraps to Minimum. A number typed in the box is taken first.
+                if (this.UserEdit)
+                {
+                    this.ParseEditText();
+                }
                 decimal value = this.Value + this.Increment;
                 if (value > Maximum)
                 {
@@ -429,7 +449,7 @@ namespace VALDANO
 
             /// <summary>
             /// Left empty so that the base class never parses the text on its own, which would
-            /// reject MinText. Parsing and clamping happen in OnValidating.
+            /// reject MinText. Parsing and clamping happen in OnValidating and before a step.
             /// </summary>
             protected override void ValidateEditText()
             {

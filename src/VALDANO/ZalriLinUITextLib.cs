@@ -22,13 +22,13 @@ namespace VALDANO
         public static string[][] uiTextArry = new string[SectionCount][];
 
         /// <summary>
-        /// 按设置中的语言载入界面文字：中文为lang/label/lang.zh.ini，其他为lang/lab.en.ini
+        /// 按设置中的语言载入界面文字：中文为lang/label/lang.zh.ini，其他为lang/label/lang.en.ini
         /// </summary>
         /// <returns>语言文件不存在时返回false</returns>
         public static bool InitUITextLab()
         {
             string lang = Properties.Settings.Default.Lang ?? "";
-            string file = lang.StartsWith("zh") ? @"lang/label/lang.zh.ini" : @"lang/lab.en.ini";
+            string file = lang.StartsWith("zh") ? @"lang/label/lang.zh.ini" : @"lang/label/lang.en.ini";
             string path = Path.Combine(Application.StartupPath, file);
             if (!SettingIni.IsFileExists(path))
             {

@@ -8,11 +8,13 @@ namespace VALDANO.Tests
     /// </summary>
     public class ChannelGridTests
     {
-        private static FrmChannel OpenGrid()
+        private static FrmChannel OpenGrid(byte bandWidth = 0)
         {
             App.Start();
             Renvenex.DataLibrary.minFrequency = 400m;
             Renvenex.DataLibrary.maxFrequency = 480m;
+            Renvenex.DataLibrary.frequency[0, 1] = Renvenex.DataLibrary.frequency[0, 2] = 440m;
+            Renvenex.DataLibrary.bandWidth[1] = bandWidth;
             FrmChannel frm = new FrmChannel();
             frm.Show();
             return frm;
@@ -37,9 +39,23 @@ namespace VALDANO.Tests
                 Assert.Equal("400.00000", Edit(frm, 1, 0, "300"));
                 Assert.Equal("435.00625", Edit(frm, 1, 0, "435.00625"));
                 Assert.Equal("435.01000", Edit(frm, 1, 0, "435.01"));
-                // Off both steps: the nearest 5 kHz step, then one step down.
-                Assert.Equal("434.99500", Edit(frm, 1, 0, "435.0012"));
-                Assert.Equal(434.995m, Renvenex.DataLibrary.frequency[0, 0]);
+                // Off both steps: the nearest 5 kHz step.
+                Assert.Equal("435.00000", Edit(frm, 1, 0, "435.0012"));
+                Assert.Equal(435m, Renvenex.DataLibrary.frequency[0, 0]);
+            }
+        }
+
+        [Fact]
+        public void ABandwidthOutsideTheListIsShownAsWideAndTheRowsAfterItAreFilled()
+        {
+            FrmChannel frm = null;
+            // The grid says that it corrected the data.
+            Assert.Single(App.Answering(() => frm = OpenGrid(2)));
+            using (frm)
+            {
+                Assert.Equal("Wide", frm.ChannelDgv[7, 1].Value);
+                Assert.Equal(0, Renvenex.DataLibrary.bandWidth[1]);
+                Assert.Equal("440.00000", frm.ChannelDgv[1, 2].Value);
             }
         }
 

@@ -35,18 +35,21 @@ namespace VALDANO.Tests
             Assert.False(Key(number, '7', out passed));
             Assert.False(Key(number, '.', out passed));
             Assert.True(Key(number, 'a', out passed));
+            Assert.True(Key(number, '$', out passed));
 
             var dtmf = new ZalriLinControl.ZalriLinDTMFCodeTextBox();
             Assert.False(Key(dtmf, '*', out passed));
             Assert.False(Key(dtmf, 'b', out passed));
             Assert.Equal('B', passed);
             Assert.True(Key(dtmf, 'e', out passed));
+            Assert.True(Key(dtmf, '\'', out passed));
 
             var hex = new ZalriLinControl.ZalriLinHexTextBox();
             Assert.False(Key(hex, 'f', out passed));
             Assert.Equal('F', passed);
             Assert.True(Key(hex, 'g', out passed));
             Assert.True(Key(hex, '*', out passed));
+            Assert.True(Key(hex, '\'', out passed));
         }
 
         [Fact]
@@ -87,6 +90,16 @@ namespace VALDANO.Tests
             updown.Text = "OFF";
             Call(updown, "OnValidating", new CancelEventArgs());
             Assert.Equal(0m, updown.Value);
+            // A typed number is where a step starts from.
+            updown.Text = "5";
+            updown.UpButton();
+            Assert.Equal(7.5m, updown.Value);
+            // A step past the end of an uneven range rounds to the last step inside it.
+            updown.Maximum = 11;
+            updown.Increment = 3;
+            updown.Text = "11";
+            Call(updown, "OnValidating", new CancelEventArgs());
+            Assert.Equal(9m, updown.Value);
         }
 
         [Fact]
@@ -101,7 +114,7 @@ namespace VALDANO.Tests
             MethodInfo format = cell.GetType().GetMethod("GetFormattedValue", BindingFlags.NonPublic | BindingFlags.Instance);
 
             // Formatting a value adds its normal form to the list when the list lacks it.
-            foreach (string typed in new[] { "d23n", "67", "300", "d5i", "D12X" })
+            foreach (string typed in new[] { "d23n", "67", "300", "d5i", "D12X", "d19n" })
             {
                 format.Invoke(cell, new object[] { typed, 0, cell.InheritedStyle, null, null, DataGridViewDataErrorContexts.Formatting });
             }

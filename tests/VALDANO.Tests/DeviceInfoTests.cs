@@ -90,6 +90,11 @@ namespace VALDANO.Tests
                 Assert.True(frm.Controls["checkBox1"].Enabled && frm.Controls["chkAutoAdd"].Enabled);
                 Box(frm, "txtSerialNumber").Text = "SN00050";
                 Assert.Equal("SN00050", Renvenex.DataLibrary.deviceInfo.SerialNumber);
+                // The box is cleared again after each read or write, and so is what it stands for.
+                Click(frm.Controls["checkBox1"]);
+                Assert.True(Renvenex.WriteHardInfo);
+                frm.ModifyModel();
+                Assert.False(((CheckBox)frm.Controls["checkBox1"]).Checked || Renvenex.WriteHardInfo);
             }
             main.Dispose();
         }

@@ -80,6 +80,20 @@ namespace VALDANO.Tests
                 radio.Pause();
                 Assert.Equal(new[] { "No response from the radio" }, App.RunModal(new ProgramForm(true)));
             }
+            // After a failed read the cache holds no blocks, so a write fails as well.
+            using (new Radio())
+            {
+                Assert.Equal(new[] { "Communication interrupted" }, App.RunModal(new ProgramForm(false)));
+            }
+
+            App.Start();
+            Renvenex.DataLibrary.deviceInfo.ModelName = "R1";
+            // A write first reads the device blocks back; when that fails nothing is decoded.
+            using (new Radio("--stop-after 0"))
+            {
+                Assert.Equal(new[] { "Communication interrupted" }, App.RunModal(new ProgramForm(false)));
+                Assert.Equal("R1", Renvenex.DataLibrary.deviceInfo.ModelName);
+            }
         }
     }
 }

@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -27,6 +28,25 @@ namespace VALDANO.Tests
                 Assert.Contains(main.MdiChildren, f => f is FrmChannel);
                 Assert.Contains(main.MdiChildren, f => f is FrmDeviceInfo);
             }
+        }
+
+        [Fact]
+        public void StartFindsBothLanguageFilesAndOpensTheMainWindow()
+        {
+            App.Start();
+            string opened = null;
+            Timer timer = new Timer { Interval = 300 };
+            timer.Tick += (s, e) =>
+            {
+                MainForm main = Application.OpenForms.OfType<MainForm>().FirstOrDefault();
+                opened = main?.Text;
+                main?.Close();
+            };
+            timer.Start();
+            MethodInfo start = typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
+            Assert.Empty(App.Answering(() => start.Invoke(null, null)));
+            timer.Dispose();
+            Assert.Equal("Radio Programming", opened);
         }
 
         [Fact]
