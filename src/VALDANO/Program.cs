@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using System.Runtime.CompilerServices;
 using System.Threading;
 using System.IO;
 using System.Globalization;
@@ -17,7 +16,6 @@ namespace VALDANO
         /// <summary>
         /// 应用程序的主入口点。
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         [STAThread]
         static void Main()
         {
@@ -73,14 +71,12 @@ namespace VALDANO
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         static void Application_ThreadException(object sender, ThreadExceptionEventArgs e)
         {
             ExceptionWrite.WriteErorrLog(e.Exception, e.ToString());
             string msg = GetExceptionMsg(e.Exception, e.ToString());
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         static void CurrentDomain_UnhandledException(object sender, UnhandledExceptionEventArgs e)
         {
             // ExceptionObject need not be an Exception. The cast then gives null, and
@@ -89,7 +85,6 @@ namespace VALDANO
             string msg = GetExceptionMsg(e.ExceptionObject as Exception, e.ToString());
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         static string GetExceptionMsg(Exception ex, string backStr)
         {
             System.Text.StringBuilder sb = new System.Text.StringBuilder();

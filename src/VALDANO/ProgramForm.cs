@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Runtime.CompilerServices;
 using System.IO.Ports;
 
 namespace VALDANO
@@ -45,7 +44,6 @@ namespace VALDANO
         private System.Windows.Forms.PictureBox pictureBox1;
         private System.Windows.Forms.Timer timer1;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public ProgramForm()
         {
             InitializeComponent();
@@ -54,7 +52,6 @@ namespace VALDANO
         /// <summary>
         /// IsRead must be set before InitUItxt, because the window title depends on it.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public ProgramForm(bool isRead)
         {
             IsRead = isRead;
@@ -65,12 +62,10 @@ namespace VALDANO
             CancelBtn.BackColor = Color.FromArgb(10, CancelBtn.BackColor);
             IsProgram = false;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void CancelBtn_Click(object sender, EventArgs e)
         {
             Close();
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitUItxt()
         {
             if (IsRead)
@@ -93,7 +88,6 @@ namespace VALDANO
             strInterruptedMsg = ZalriLinUITextLib.uiTextArry[12][12];
             strCloseMsg = ZalriLinUITextLib.uiTextArry[12][13];
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OKBtn_Click(object sender, EventArgs e)
         {
             // IsProgram is set first so FormClosing blocks closing during the transfer. The
@@ -103,7 +97,6 @@ namespace VALDANO
             this.CancelBtn.Enabled = false;
             this.ProgramBackgroundWorker.RunWorkerAsync();
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ProgramBackgroundWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             BackgroundWorker worker = sender as BackgroundWorker;
@@ -129,14 +122,12 @@ namespace VALDANO
                 strMessage = strOpenPortFailedMsg;
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ProgramBackgroundWorker_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
             // ProgressPercentage carries the block index here, not a percentage. This works only
             // because Maximum equals maxWriteCount.
             ProgramPGBar.Value = e.ProgressPercentage;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ProgramBackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // An exception thrown by the background work counts as an interrupted transfer.
@@ -177,7 +168,6 @@ namespace VALDANO
             IsProgram = false;
             this.Close();
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ProgramForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Any close request, including Cancel and the title-bar button, is refused while a
@@ -189,7 +179,6 @@ namespace VALDANO
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ReadData(BackgroundWorker worker, DoWorkEventArgs e)
         {
             bfSerialPort.Read = true;
@@ -246,7 +235,6 @@ namespace VALDANO
         /// </summary>
         /// <param name="worker"></param>
         /// <param name="e"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void WriteData(BackgroundWorker worker, DoWorkEventArgs e)
         {
             bfSerialPort.Read = false;
@@ -431,7 +419,6 @@ namespace VALDANO
                 strMessage = strNoResponseMsg;
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ProgramForm_Load(object sender, EventArgs e)
         {
 
@@ -470,7 +457,6 @@ namespace VALDANO
             timer1.Enabled = false;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -480,7 +466,6 @@ namespace VALDANO
             base.Dispose(disposing);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();

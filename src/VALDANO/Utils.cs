@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.CompilerServices;
 
 namespace VALDANO
 {
@@ -13,7 +12,6 @@ namespace VALDANO
         /// </summary>
         /// <param name="Str"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static byte[] HexToString(string Str)
         {
             // Splits on single spaces and parses each token as hex, e.g. "0A FF 10" gives {0x0A,
@@ -35,7 +33,6 @@ namespace VALDANO
         /// <param name="serialNo"></param>
         /// <param name="autoAdd"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string AddSerialNo(string serialNo, bool autoAdd)
         {
             if (autoAdd)
@@ -71,7 +68,6 @@ namespace VALDANO
         /// <param name="account"></param>
         /// <param name="autoAdd"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string AddCount(string account, bool autoAdd)
         {
             if (autoAdd)

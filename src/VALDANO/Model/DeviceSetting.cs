@@ -1,5 +1,4 @@
 using System.Diagnostics;
-using System.Runtime.CompilerServices;
 
 namespace VALDANO.Model;
 
@@ -84,17 +83,14 @@ public class DeviceSetting
     private byte netWorkMode;
 
     /// <summary>
-    /// Like every property here, the getter and setter are marked NoInlining, which keeps each
-    /// accessor a real call. The setter stores the value as given.
+    /// The setter stores the value as given.
     /// </summary>
     public byte TOT
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
             return tot;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
             tot = value;
@@ -107,12 +103,10 @@ public class DeviceSetting
     /// </summary>
     public byte TXDisable
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
             return txDisable;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
             txDisable = value;
@@ -121,12 +115,10 @@ public class DeviceSetting
 
     public byte BacklitModel
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
             return backlitModel;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
             backlitModel = value;
@@ -135,12 +127,10 @@ public class DeviceSetting
 
     public byte Brightness
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
             return brightness;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
             brightness = value;
@@ -149,12 +139,10 @@ public class DeviceSetting
 
     public byte ScreenRotate
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
             return screenRotate;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
             screenRotate = value;
@@ -163,12 +151,10 @@ public class DeviceSetting
 
     public byte KeyLockMode
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
             return keyLockMode;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
             keyLockMode = value;
@@ -177,12 +163,10 @@ public class DeviceSetting
 
     public byte KeyTone
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
             return keyTone;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
             keyTone = value;
@@ -195,12 +179,10 @@ public class DeviceSetting
     /// </summary>
     public byte TimeZone
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
             return timeZone;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
             timeZone = value;
@@ -209,12 +191,10 @@ public class DeviceSetting
 
     public byte Language
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
             return language;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
             language = value;
@@ -227,12 +207,10 @@ public class DeviceSetting
     /// </summary>
     public byte GPSUploadTime
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
             return gpsUploadTime;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
             gpsUploadTime = value;
@@ -241,12 +219,10 @@ public class DeviceSetting
 
     public byte BatterySave
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
             return batterySave;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
             batterySave = value;
@@ -255,12 +231,10 @@ public class DeviceSetting
 
     public byte SOSMode
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
             return sosMode;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
             sosMode = value;
@@ -269,12 +243,10 @@ public class DeviceSetting
 
     public byte Telephone
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
             return telephone;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
             telephone = value;
@@ -283,12 +255,10 @@ public class DeviceSetting
 
     public byte RecordControl
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
             return recordControl;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
             recordControl = value;
@@ -297,12 +267,10 @@ public class DeviceSetting
 
     public byte CallAutoReturn
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
             return callAutoReturn;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
             callAutoReturn = value;
@@ -311,12 +279,10 @@ public class DeviceSetting
 
     public byte AutoReturnWithoutOperate
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
             return autoReturnWithoutOperate;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
             autoReturnWithoutOperate = value;
@@ -325,12 +291,10 @@ public class DeviceSetting
 
     public byte MenuEnableLevel
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
             return menuEnableLevel;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
             menuEnableLevel = value;
@@ -343,12 +307,10 @@ public class DeviceSetting
     /// </summary>
     public byte LoneWorkerEnable
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
             return loneWorkerEnable;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
             loneWorkerEnable = value;
@@ -357,12 +319,10 @@ public class DeviceSetting
 
     public byte LoneWorkerResponse
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
             return loneWorkerResponse;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
             loneWorkerResponse = value;
@@ -375,12 +335,10 @@ public class DeviceSetting
     /// </summary>
     public byte LoneWorkderReminderTime
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
             return loneWorkerReminderTime;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
             loneWorkerReminderTime = value;
@@ -389,12 +347,10 @@ public class DeviceSetting
 
     public byte LoneWorkerResponseOperation
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
             return loneWorkerResponseOperation;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
             loneWorkerResponseOperation = value;
@@ -403,12 +359,10 @@ public class DeviceSetting
 
     public byte GPSMenu
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
             return gpsMenu;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
             gpsMenu = value;
@@ -417,12 +371,10 @@ public class DeviceSetting
 
     public byte NetWorkMode
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
             return netWorkMode;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
             netWorkMode = value;
@@ -433,7 +385,6 @@ public class DeviceSetting
     /// Every field is set to zero explicitly. This matches the default a new byte field already
     /// has, so a new instance always starts with all values at zero.
     /// </summary>
-    [MethodImpl(MethodImplOptions.NoInlining)]
     public DeviceSetting()
     {
         tot = 0;

@@ -1,5 +1,4 @@
 using System.Diagnostics;
-using System.Runtime.CompilerServices;
 
 namespace VALDANO.Model;
 
@@ -71,12 +70,10 @@ public class FeatureSetting
 
     public byte RogerBeep
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
             return rogerBeep;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
             rogerBeep = value;
@@ -85,12 +82,10 @@ public class FeatureSetting
 
     public byte AudioQuality
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
             return audioQuality;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
             audioQuality = value;
@@ -99,12 +94,10 @@ public class FeatureSetting
 
     public byte SPKLevel
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
             return spkLevel;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
             spkLevel = value;
@@ -113,12 +106,10 @@ public class FeatureSetting
 
     public byte MICLevel
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
             return micLevel;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
             micLevel = value;
@@ -127,12 +118,10 @@ public class FeatureSetting
 
     public byte VolumeLock
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
             return volumeLock;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
             volumeLock = value;
@@ -145,12 +134,10 @@ public class FeatureSetting
     /// </summary>
     public byte VolumeLevel
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
             return volumeLevel;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
             volumeLevel = value;
@@ -162,12 +149,10 @@ public class FeatureSetting
     /// </summary>
     public byte MinVolume
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
             return minVolume;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
             minVolume = value;
@@ -180,12 +165,10 @@ public class FeatureSetting
     /// </summary>
     public byte MicOffset
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
             return micOffset;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
             micOffset = value;
@@ -197,12 +180,10 @@ public class FeatureSetting
     /// </summary>
     public byte SPKOffset
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
             return spkOffset;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
             spkOffset = value;
@@ -215,12 +196,10 @@ public class FeatureSetting
     /// </summary>
     public byte PWRonMode
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
             return pwrOnMode;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
             pwrOnMode = value;
@@ -229,12 +208,10 @@ public class FeatureSetting
 
     public byte PWRoffMode
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
             return pwrOffMode;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
             pwrOffMode = value;
@@ -243,12 +220,10 @@ public class FeatureSetting
 
     public byte BTControl
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
             return btControl;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
             btControl = value;
@@ -257,12 +232,10 @@ public class FeatureSetting
 
     public byte PTTSetting
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
             return pttSetting;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
             pttSetting = value;
@@ -274,12 +247,10 @@ public class FeatureSetting
     /// </summary>
     public byte DualSIM
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
             return dualSim;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
             dualSim = value;
@@ -288,12 +259,10 @@ public class FeatureSetting
 
     public byte ManDownAlarm
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
             return manDownAlarm;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
             manDownAlarm = value;
@@ -302,12 +271,10 @@ public class FeatureSetting
 
     public byte WorkingMode
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
             return workingMode;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
             workingMode = value;
@@ -320,12 +287,10 @@ public class FeatureSetting
     /// </summary>
     public byte RepeaterMode
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
             return repeaterMode;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
             repeaterMode = value;
@@ -334,12 +299,10 @@ public class FeatureSetting
 
     public byte RXPriority
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
             return rxPriority;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
             rxPriority = value;
@@ -348,12 +311,10 @@ public class FeatureSetting
 
     public byte TXSelection
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
             return txSelection;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
             txSelection = value;
@@ -364,7 +325,6 @@ public class FeatureSetting
     /// Every field is set to zero explicitly, which equals the byte default, so a new instance
     /// always starts with all values at zero.
     /// </summary>
-    [MethodImpl(MethodImplOptions.NoInlining)]
     public FeatureSetting()
     {
         rogerBeep = 0;
