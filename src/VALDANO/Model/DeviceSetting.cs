@@ -1,5 +1,3 @@
-using System.Diagnostics;
-
 namespace VALDANO.Model;
 
 /// <summary>
@@ -9,77 +7,50 @@ namespace VALDANO.Model;
 /// </summary>
 public class DeviceSetting
 {
-    /// <summary>
-    /// The backing fields are hidden from the debugger, so inspect the public properties instead
-    /// when stepping through.
-    /// </summary>
-    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private byte tot;
 
-    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private byte txDisable;
 
-    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private byte backlitModel;
 
-    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private byte brightness;
 
-    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private byte screenRotate;
 
-    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private byte keyLockMode;
 
-    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private byte keyTone;
 
-    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private byte timeZone;
 
-    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private byte language;
 
-    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private byte gpsUploadTime;
 
-    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private byte batterySave;
 
-    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private byte sosMode;
 
-    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private byte telephone;
 
-    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private byte recordControl;
 
-    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private byte callAutoReturn;
 
-    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private byte autoReturnWithoutOperate;
 
-    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private byte menuEnableLevel;
 
-    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private byte loneWorkerEnable;
 
-    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private byte loneWorkerResponse;
 
-    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private byte loneWorkerReminderTime;
 
-    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private byte loneWorkerResponseOperation;
 
-    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private byte gpsMenu;
 
-    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private byte netWorkMode;
 
     /// <summary>

@@ -1,5 +1,3 @@
-using System.Diagnostics;
-
 namespace VALDANO.Model;
 
 /// <summary>
@@ -8,64 +6,42 @@ namespace VALDANO.Model;
 /// </summary>
 public class FeatureSetting
 {
-    /// <summary>
-    /// The fields are hidden from the debugger, so read values through the properties.
-    /// </summary>
-    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private byte rogerBeep;
 
-    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private byte audioQuality;
 
-    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private byte spkLevel;
 
-    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private byte micLevel;
 
-    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private byte volumeLock;
 
-    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private byte volumeLevel;
 
-    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private byte minVolume;
 
-    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private byte micOffset;
 
-    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private byte spkOffset;
 
-    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private byte pwrOnMode;
 
-    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private byte pwrOffMode;
 
-    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private byte btControl;
 
-    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private byte pttSetting;
 
-    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private byte dualSim;
 
-    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private byte manDownAlarm;
 
-    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private byte workingMode;
 
-    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private byte repeaterMode;
 
-    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private byte rxPriority;
 
-    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private byte txSelection;
 
     public byte RogerBeep

@@ -1,5 +1,3 @@
-using System.Diagnostics;
-
 namespace VALDANO.Model
 {
 	/// <summary>
@@ -8,68 +6,44 @@ namespace VALDANO.Model
 	/// </summary>
 	public class KeySetting
 	{
-		/// <summary>
-		/// The backing fields are hidden from the debugger, so watch windows list only the
-		/// properties.
-		/// </summary>
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private byte p1Short;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private byte p2Short;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private byte p3Short;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private byte p4Short;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private byte p5Short;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private byte p6Short;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private byte sosShort;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private byte pf1Short;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private byte pf2Short;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private byte pf3Short;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private byte p1Long;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private byte p2Long;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private byte p3Long;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private byte p4Long;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private byte p5Long;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private byte p6Long;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private byte sosLong;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private byte pf1Long;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private byte pf2Long;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private byte pf3Long;
 
 		/// <summary>
