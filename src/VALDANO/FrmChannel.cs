@@ -320,17 +320,17 @@ namespace VALDANO
                         // A non-zero receive frequency outside minFrequency..maxFrequency is
                         // cleared to 0, which means "channel unused", and sets the alarm. A value
                         // of 0 is already unused and raises no alarm.
-                        if ((Renvenex.VALDANO.frequency[0, indexDgv] > Renvenex.VALDANO.maxFrequency ||
-                            Renvenex.VALDANO.frequency[0, indexDgv] < Renvenex.VALDANO.minFrequency) &&
-                            Renvenex.VALDANO.frequency[0, indexDgv] > 0)
+                        if ((Renvenex.DataLibrary.frequency[0, indexDgv] > Renvenex.DataLibrary.maxFrequency ||
+                            Renvenex.DataLibrary.frequency[0, indexDgv] < Renvenex.DataLibrary.minFrequency) &&
+                            Renvenex.DataLibrary.frequency[0, indexDgv] > 0)
                         {
-                            Renvenex.VALDANO.frequency[0, indexDgv] = 0;
+                            Renvenex.DataLibrary.frequency[0, indexDgv] = 0;
                             alarmFlg = true;
                         }
 
-                        if (Renvenex.VALDANO.frequency[0, indexDgv] > 0)
+                        if (Renvenex.DataLibrary.frequency[0, indexDgv] > 0)
                         {
-                            ChannelDgv.Rows[indexDgv].Cells[cloumnEX].Value = Renvenex.VALDANO.frequency[0, indexDgv].ToString(Constant.FORMAT_3);
+                            ChannelDgv.Rows[indexDgv].Cells[cloumnEX].Value = Renvenex.DataLibrary.frequency[0, indexDgv].ToString(Constant.FORMAT_3);
                             for (rows = cloumnEX + 1; rows < ChannelDgv.ColumnCount; rows++)
                             {
                                 ChannelDgv.Rows[indexDgv].Cells[rows].ReadOnly = false;
@@ -356,17 +356,17 @@ namespace VALDANO
                     cloumnEX = ChannelDgv.Columns.IndexOf(ChannelDgv.Columns[TXFrequencyDgvC.Name]);
                     if (cloumnEX > 0)
                     {
-                        if ((Renvenex.VALDANO.frequency[1, indexDgv] > Renvenex.VALDANO.maxFrequency ||
-                            Renvenex.VALDANO.frequency[1, indexDgv] < Renvenex.VALDANO.minFrequency) &&
-                            Renvenex.VALDANO.frequency[1, indexDgv] > 0)
+                        if ((Renvenex.DataLibrary.frequency[1, indexDgv] > Renvenex.DataLibrary.maxFrequency ||
+                            Renvenex.DataLibrary.frequency[1, indexDgv] < Renvenex.DataLibrary.minFrequency) &&
+                            Renvenex.DataLibrary.frequency[1, indexDgv] > 0)
                         {
-                            Renvenex.VALDANO.frequency[1, indexDgv] = 0;
+                            Renvenex.DataLibrary.frequency[1, indexDgv] = 0;
                             alarmFlg = true;
                         }
 
-                        if (Renvenex.VALDANO.frequency[1, indexDgv] > 0)
+                        if (Renvenex.DataLibrary.frequency[1, indexDgv] > 0)
                         {
-                            ChannelDgv.Rows[indexDgv].Cells[cloumnEX].Value = Renvenex.VALDANO.frequency[1, indexDgv].ToString(Constant.FORMAT_3);
+                            ChannelDgv.Rows[indexDgv].Cells[cloumnEX].Value = Renvenex.DataLibrary.frequency[1, indexDgv].ToString(Constant.FORMAT_3);
                         }
                         else
                         {
@@ -380,7 +380,7 @@ namespace VALDANO
                     cloumnEX = ChannelDgv.Columns.IndexOf(ChannelDgv.Columns[DecodeDgvC.Name]);
                     if (cloumnEX > 0)
                     {
-                        ChannelDgv.Rows[indexDgv].Cells[cloumnEX].Value = Renvenex.VALDANO.subAudio[0, indexDgv];
+                        ChannelDgv.Rows[indexDgv].Cells[cloumnEX].Value = Renvenex.DataLibrary.subAudio[0, indexDgv];
                     }
                     #endregion
 
@@ -391,9 +391,9 @@ namespace VALDANO
                     {
                         // Transmit tone is editable only while a transmit frequency is set.
                         // Otherwise it is shown empty and read-only.
-                        if (Renvenex.VALDANO.frequency[1, indexDgv] > 0)
+                        if (Renvenex.DataLibrary.frequency[1, indexDgv] > 0)
                         {
-                            ChannelDgv.Rows[indexDgv].Cells[cloumnEX].Value = Renvenex.VALDANO.subAudio[1, indexDgv];
+                            ChannelDgv.Rows[indexDgv].Cells[cloumnEX].Value = Renvenex.DataLibrary.subAudio[1, indexDgv];
                             ChannelDgv.Rows[indexDgv].Cells[cloumnEX].ReadOnly = false;
                             ChannelDgv.Rows[indexDgv].Cells[cloumnEX].Style.BackColor = Color.White;
                         }
@@ -413,13 +413,13 @@ namespace VALDANO
                     {
                         // Values above 1 are forced to 1, so the stored byte always indexes the
                         // two-item ScanAddDgvC list.
-                        if (Renvenex.VALDANO.scanAdd[indexDgv] > 1)
+                        if (Renvenex.DataLibrary.scanAdd[indexDgv] > 1)
                         {
-                            Renvenex.VALDANO.scanAdd[indexDgv] = 1;
+                            Renvenex.DataLibrary.scanAdd[indexDgv] = 1;
                             alarmFlg = true;
                         }
 
-                        ChannelDgv.Rows[indexDgv].Cells[cloumnEX].Value = ScanAddDgvC.Items[Renvenex.VALDANO.scanAdd[indexDgv]];
+                        ChannelDgv.Rows[indexDgv].Cells[cloumnEX].Value = ScanAddDgvC.Items[Renvenex.DataLibrary.scanAdd[indexDgv]];
                     }
                     #endregion
 
@@ -430,13 +430,13 @@ namespace VALDANO
                     {
                         // Values above 2 reset to 0, so the byte always indexes the three-item
                         // BCLockDgvC list.
-                        if (Renvenex.VALDANO.BCL[indexDgv] > 2)
+                        if (Renvenex.DataLibrary.BCL[indexDgv] > 2)
                         {
-                            Renvenex.VALDANO.BCL[indexDgv] = 0;
+                            Renvenex.DataLibrary.BCL[indexDgv] = 0;
                             alarmFlg = true;
                         }
 
-                        ChannelDgv.Rows[indexDgv].Cells[cloumnEX].Value = BCLockDgvC.Items[Renvenex.VALDANO.BCL[indexDgv]];
+                        ChannelDgv.Rows[indexDgv].Cells[cloumnEX].Value = BCLockDgvC.Items[Renvenex.DataLibrary.BCL[indexDgv]];
                     }
                     #endregion
 
@@ -446,13 +446,13 @@ namespace VALDANO
                     if (cloumnEX > 0)
                     {
                         // Values above 1 reset to 0, the first item of BandwidthDgvC.
-                        if (Renvenex.VALDANO.bandWidth[indexDgv] > 1)
+                        if (Renvenex.DataLibrary.bandWidth[indexDgv] > 1)
                         {
-                            Renvenex.VALDANO.bandWidth[indexDgv] = 0;
+                            Renvenex.DataLibrary.bandWidth[indexDgv] = 0;
                             alarmFlg = true;
                         }
 
-                        ChannelDgv.Rows[indexDgv].Cells[cloumnEX].Value = BandwidthDgvC.Items[Renvenex.VALDANO.bandWidth[indexDgv]];
+                        ChannelDgv.Rows[indexDgv].Cells[cloumnEX].Value = BandwidthDgvC.Items[Renvenex.DataLibrary.bandWidth[indexDgv]];
                     }
                     #endregion
 
@@ -462,13 +462,13 @@ namespace VALDANO
                     if (cloumnEX > 0)
                     {
                         // Values above 1 reset to 0, the first item of BeatShiftDgvC.
-                        if (Renvenex.VALDANO.TxPower[indexDgv] > 1)
+                        if (Renvenex.DataLibrary.TxPower[indexDgv] > 1)
                         {
-                            Renvenex.VALDANO.TxPower[indexDgv] = 0;
+                            Renvenex.DataLibrary.TxPower[indexDgv] = 0;
                             alarmFlg = true;
                         }
 
-                        ChannelDgv.Rows[indexDgv].Cells[cloumnEX].Value = BeatShiftDgvC.Items[Renvenex.VALDANO.TxPower[indexDgv]];
+                        ChannelDgv.Rows[indexDgv].Cells[cloumnEX].Value = BeatShiftDgvC.Items[Renvenex.DataLibrary.TxPower[indexDgv]];
                     }
                     #endregion
 
@@ -476,7 +476,7 @@ namespace VALDANO
                     cloumnEX = ChannelDgv.Columns.IndexOf(ChannelDgv.Columns[channelName.Name]);
                     if (cloumnEX > 0)
                     {
-                        ChannelDgv.Rows[indexDgv].Cells[cloumnEX].Value = Renvenex.VALDANO.channelName[indexDgv];
+                        ChannelDgv.Rows[indexDgv].Cells[cloumnEX].Value = Renvenex.DataLibrary.channelName[indexDgv];
                     }
                     #endregion  
                 }
@@ -577,7 +577,7 @@ namespace VALDANO
 
             onRefreshChannelData = true;
             // Any accepted edit marks the radio data as unsaved.
-            Renvenex.VALDANO.saveflg = false;
+            Renvenex.DataLibrary.saveflg = false;
 
             int index = 0;
             decimal d0 = 0;
@@ -591,7 +591,7 @@ namespace VALDANO
                 case Constant.RXFrequencyDgvC:
                     // The old receive frequency is kept to detect a change between used and
                     // unused.
-                    d0 = Renvenex.VALDANO.frequency[0, rowx];
+                    d0 = Renvenex.DataLibrary.frequency[0, rowx];
                     ChannelDgv[cloumnx, rowx].Value = CheckFrequency(rowx, cloumnx);
 
                     if (!string.IsNullOrEmpty((string)ChannelDgv.Rows[rowx].Cells[cloumnx].Value))
@@ -599,22 +599,22 @@ namespace VALDANO
                         // When a channel goes from unused to used, transmit frequency is copied
                         // from receive. Column 2 is TXFrequencyDgvC by the designer's column
                         // order, so this index must follow that order.
-                        if (Renvenex.VALDANO.frequency[0, rowx] <= 0)
+                        if (Renvenex.DataLibrary.frequency[0, rowx] <= 0)
                         {
-                            Renvenex.VALDANO.frequency[1, rowx] = decimal.Parse(ChannelDgv[cloumnx, rowx].Value.ToString());
+                            Renvenex.DataLibrary.frequency[1, rowx] = decimal.Parse(ChannelDgv[cloumnx, rowx].Value.ToString());
                             ChannelDgv[2, rowx].Value = ChannelDgv[cloumnx, rowx].Value;
                         }
-                        Renvenex.VALDANO.frequency[0, rowx] = decimal.Parse(ChannelDgv.Rows[rowx].Cells[cloumnx].Value.ToString());
+                        Renvenex.DataLibrary.frequency[0, rowx] = decimal.Parse(ChannelDgv.Rows[rowx].Cells[cloumnx].Value.ToString());
 
                     }
                     else
                     {
-                        Renvenex.VALDANO.frequency[0, rowx] = 0;
+                        Renvenex.DataLibrary.frequency[0, rowx] = 0;
                     }
 
                     // 接收頻率由有變無或由無變有時，刷新整列
-                    if (d0 > 0 && Renvenex.VALDANO.frequency[0, rowx] == 0 ||
-                        d0 == 0 && Renvenex.VALDANO.frequency[0, rowx] > 0)
+                    if (d0 > 0 && Renvenex.DataLibrary.frequency[0, rowx] == 0 ||
+                        d0 == 0 && Renvenex.DataLibrary.frequency[0, rowx] > 0)
                     {
                         RefreshChannelData(rowx);
                     }
@@ -627,11 +627,11 @@ namespace VALDANO
                     ChannelDgv[cloumnx, rowx].Value = CheckFrequency(rowx, cloumnx);
                     if (!string.IsNullOrEmpty((string)ChannelDgv.Rows[rowx].Cells[cloumnx].Value))
                     {
-                        Renvenex.VALDANO.frequency[1, rowx] = decimal.Parse(ChannelDgv.Rows[rowx].Cells[cloumnx].Value.ToString());
+                        Renvenex.DataLibrary.frequency[1, rowx] = decimal.Parse(ChannelDgv.Rows[rowx].Cells[cloumnx].Value.ToString());
                     }
                     else
                     {
-                        Renvenex.VALDANO.frequency[1, rowx] = 0;
+                        Renvenex.DataLibrary.frequency[1, rowx] = 0;
                     }
 
                     // Transmit tone editability follows the new transmit frequency. A missing
@@ -639,17 +639,17 @@ namespace VALDANO
                     cloumnx = ChannelDgv.Columns.IndexOf(ChannelDgv.Columns[EncodeDgvC.Name]);
                     if (cloumnx > 0)
                     {
-                        if (Renvenex.VALDANO.frequency[1, rowx] > 0)
+                        if (Renvenex.DataLibrary.frequency[1, rowx] > 0)
                         {
                             ChannelDgv.Rows[rowx].Cells[cloumnx].ReadOnly = false;
                             ChannelDgv.Rows[rowx].Cells[cloumnx].Style.BackColor = Color.White;
-                            if (String.IsNullOrEmpty(Renvenex.VALDANO.subAudio[1, rowx]))
+                            if (String.IsNullOrEmpty(Renvenex.DataLibrary.subAudio[1, rowx]))
                             {
                                 ChannelDgv.Rows[rowx].Cells[cloumnx].Value = Constant.OFF;
                             }
                             else
                             {
-                                ChannelDgv.Rows[rowx].Cells[cloumnx].Value = Renvenex.VALDANO.subAudio[1, rowx];
+                                ChannelDgv.Rows[rowx].Cells[cloumnx].Value = Renvenex.DataLibrary.subAudio[1, rowx];
                             }
                         }
                         else
@@ -670,11 +670,11 @@ namespace VALDANO
                     ChannelDgv[cloumnx, rowx].Value = CheckSubAudio((String)ChannelDgv[cloumnx, rowx].Value);
                     if (!string.IsNullOrEmpty((string)ChannelDgv.Rows[rowx].Cells[cloumnx].Value))
                     {
-                        Renvenex.VALDANO.subAudio[0, rowx] = ChannelDgv[cloumnx, rowx].Value.ToString();
+                        Renvenex.DataLibrary.subAudio[0, rowx] = ChannelDgv[cloumnx, rowx].Value.ToString();
                     }
                     else
                     {
-                        Renvenex.VALDANO.subAudio[0, rowx] = Constant.OFF;
+                        Renvenex.DataLibrary.subAudio[0, rowx] = Constant.OFF;
                     }
                     break;
                 #endregion
@@ -685,11 +685,11 @@ namespace VALDANO
                     ChannelDgv[cloumnx, rowx].Value = CheckSubAudio((String)ChannelDgv[cloumnx, rowx].Value);
                     if (!string.IsNullOrEmpty((string)ChannelDgv.Rows[rowx].Cells[cloumnx].Value))
                     {
-                        Renvenex.VALDANO.subAudio[1, rowx] = ChannelDgv[cloumnx, rowx].Value.ToString();
+                        Renvenex.DataLibrary.subAudio[1, rowx] = ChannelDgv[cloumnx, rowx].Value.ToString();
                     }
                     else
                     {
-                        Renvenex.VALDANO.subAudio[1, rowx] = Constant.OFF;
+                        Renvenex.DataLibrary.subAudio[1, rowx] = Constant.OFF;
                     }
                     break;
                 #endregion
@@ -702,11 +702,11 @@ namespace VALDANO
                     index = ScanAddDgvC.Items.IndexOf((string)ChannelDgv.Rows[rowx].Cells[cloumnx].Value);
                     if (index < 0)
                     {
-                        Renvenex.VALDANO.scanAdd[rowx] = 1;
+                        Renvenex.DataLibrary.scanAdd[rowx] = 1;
                     }
                     else
                     {
-                        Renvenex.VALDANO.scanAdd[rowx] = (byte)index;
+                        Renvenex.DataLibrary.scanAdd[rowx] = (byte)index;
                     }
                     break;
                 #endregion
@@ -717,11 +717,11 @@ namespace VALDANO
                     index = BCLockDgvC.Items.IndexOf((string)ChannelDgv.Rows[rowx].Cells[cloumnx].Value);
                     if (index < 0)
                     {
-                        Renvenex.VALDANO.BCL[rowx] = 0;
+                        Renvenex.DataLibrary.BCL[rowx] = 0;
                     }
                     else
                     {
-                        Renvenex.VALDANO.BCL[rowx] = (byte)index;
+                        Renvenex.DataLibrary.BCL[rowx] = (byte)index;
                     }
                     break;
                 #endregion
@@ -732,11 +732,11 @@ namespace VALDANO
                     index = BandwidthDgvC.Items.IndexOf((string)ChannelDgv.Rows[rowx].Cells[cloumnx].Value);
                     if (index < 0)
                     {
-                        Renvenex.VALDANO.bandWidth[rowx] = 0;
+                        Renvenex.DataLibrary.bandWidth[rowx] = 0;
                     }
                     else
                     {
-                        Renvenex.VALDANO.bandWidth[rowx] = (byte)index;
+                        Renvenex.DataLibrary.bandWidth[rowx] = (byte)index;
                     }
                     break;
                 #endregion
@@ -747,11 +747,11 @@ namespace VALDANO
                     index = BeatShiftDgvC.Items.IndexOf((string)ChannelDgv.Rows[rowx].Cells[cloumnx].Value);
                     if (index < 0)
                     {
-                        Renvenex.VALDANO.TxPower[rowx] = 0;
+                        Renvenex.DataLibrary.TxPower[rowx] = 0;
                     }
                     else
                     {
-                        Renvenex.VALDANO.TxPower[rowx] = (byte)index;
+                        Renvenex.DataLibrary.TxPower[rowx] = (byte)index;
                     }
                     break;
                 #endregion
@@ -759,7 +759,7 @@ namespace VALDANO
                 #region channelName
                 case Constant.channelName:
                     // Stored as typed. The designer limits the column to 8 characters.
-                    Renvenex.VALDANO.channelName[rowx] = (string)ChannelDgv.Rows[rowx].Cells[cloumnx].Value;
+                    Renvenex.DataLibrary.channelName[rowx] = (string)ChannelDgv.Rows[rowx].Cells[cloumnx].Value;
                     break;
 
 
@@ -797,13 +797,13 @@ namespace VALDANO
                 return Constant.EMPatY_STRING;
             }
             // Out-of-range input is clamped to the nearest limit rather than rejected.
-            if (frequency1 > Renvenex.VALDANO.maxFrequency)
+            if (frequency1 > Renvenex.DataLibrary.maxFrequency)
             {
-                frequency1 = Renvenex.VALDANO.maxFrequency;
+                frequency1 = Renvenex.DataLibrary.maxFrequency;
             }
-            else if (frequency1 < Renvenex.VALDANO.minFrequency)
+            else if (frequency1 < Renvenex.DataLibrary.minFrequency)
             {
-                frequency1 = Renvenex.VALDANO.minFrequency;
+                frequency1 = Renvenex.DataLibrary.minFrequency;
             }
 
             // d5 is the frequency in kHz. A value on a 5 kHz or a 6.25 kHz grid is kept as is.
@@ -819,7 +819,7 @@ namespace VALDANO
                     // Off-grid values are rounded to the nearest 5 kHz, or one step down when that
                     // lies above maxFrequency. Example: 145.0012 MHz gives d5 = 145001.2, and
                     // 145001.2 / 5 = 29000.24, which rounds to 29000, so 145.000 MHz.
-                    if ((Math.Floor((d5 / d6) + 0.5M)) * d6 / 1000 > Renvenex.VALDANO.maxFrequency)
+                    if ((Math.Floor((d5 / d6) + 0.5M)) * d6 / 1000 > Renvenex.DataLibrary.maxFrequency)
                     {
                         frequency1 = ((Math.Floor((d5 / d6) + 0.5M)) - 1) * d6 / 1000;
                     }
@@ -940,9 +940,9 @@ namespace VALDANO
                     ChannelDgv.Columns[RXFrequencyDgvC.Name]);
                 if (cloumn > 0)
                 {
-                    if (Renvenex.VALDANO.frequency[0, rowNo] > 0)
+                    if (Renvenex.DataLibrary.frequency[0, rowNo] > 0)
                     {
-                        ChannelDgv.Rows[rowNo].Cells[cloumn].Value = Renvenex.VALDANO.frequency[0, rowNo].ToString(Constant.FORMAT_3);
+                        ChannelDgv.Rows[rowNo].Cells[cloumn].Value = Renvenex.DataLibrary.frequency[0, rowNo].ToString(Constant.FORMAT_3);
                         for (int indexDgv = cloumn + 1; indexDgv < ChannelDgv.ColumnCount; indexDgv++)
                         {
                             ChannelDgv.Rows[rowNo].Cells[indexDgv].ReadOnly = false;
@@ -958,15 +958,15 @@ namespace VALDANO
                             ChannelDgv.Rows[rowNo].Cells[indexDgv].Style.BackColor = this.BackColor;
                             ChannelDgv.Rows[rowNo].Cells[indexDgv].Value = Constant.EMPatY_STRING;
                         }
-                        Renvenex.VALDANO.frequency[0, rowNo] = 0;
-                        Renvenex.VALDANO.frequency[1, rowNo] = 0;
-                        Renvenex.VALDANO.subAudio[0, rowNo] = Constant.OFF;
-                        Renvenex.VALDANO.subAudio[1, rowNo] = Constant.OFF;
-                        Renvenex.VALDANO.scanAdd[rowNo] = 1;
-                        Renvenex.VALDANO.BCL[rowNo] = 0;
-                        Renvenex.VALDANO.bandWidth[rowNo] = 0;
-                        Renvenex.VALDANO.TxPower[rowNo] = 0;
-                        Renvenex.VALDANO.channelName[rowNo] = Constant.EMPatY_STRING;
+                        Renvenex.DataLibrary.frequency[0, rowNo] = 0;
+                        Renvenex.DataLibrary.frequency[1, rowNo] = 0;
+                        Renvenex.DataLibrary.subAudio[0, rowNo] = Constant.OFF;
+                        Renvenex.DataLibrary.subAudio[1, rowNo] = Constant.OFF;
+                        Renvenex.DataLibrary.scanAdd[rowNo] = 1;
+                        Renvenex.DataLibrary.BCL[rowNo] = 0;
+                        Renvenex.DataLibrary.bandWidth[rowNo] = 0;
+                        Renvenex.DataLibrary.TxPower[rowNo] = 0;
+                        Renvenex.DataLibrary.channelName[rowNo] = Constant.EMPatY_STRING;
 
                         // Cleared before the early return, because the clear at the end is skipped
                         // on this path.
@@ -979,9 +979,9 @@ namespace VALDANO
                 cloumn = ChannelDgv.Columns.IndexOf(ChannelDgv.Columns[TXFrequencyDgvC.Name]);
                 if (cloumn > 0)
                 {
-                    if (Renvenex.VALDANO.frequency[1, rowNo] > 0)
+                    if (Renvenex.DataLibrary.frequency[1, rowNo] > 0)
                     {
-                        ChannelDgv.Rows[rowNo].Cells[cloumn].Value = Renvenex.VALDANO.frequency[1, rowNo].ToString(Constant.FORMAT_3);
+                        ChannelDgv.Rows[rowNo].Cells[cloumn].Value = Renvenex.DataLibrary.frequency[1, rowNo].ToString(Constant.FORMAT_3);
                     }
                     else
                     {
@@ -993,13 +993,13 @@ namespace VALDANO
                 cloumn = ChannelDgv.Columns.IndexOf(ChannelDgv.Columns[DecodeDgvC.Name]);
                 if (cloumn > 0)
                 {
-                    if (string.IsNullOrEmpty(Renvenex.VALDANO.subAudio[0, rowNo]))
+                    if (string.IsNullOrEmpty(Renvenex.DataLibrary.subAudio[0, rowNo]))
                     {
                         ChannelDgv.Rows[rowNo].Cells[cloumn].Value = Constant.OFF;
                     }
                     else
                     {
-                        ChannelDgv.Rows[rowNo].Cells[cloumn].Value = Renvenex.VALDANO.subAudio[0, rowNo];
+                        ChannelDgv.Rows[rowNo].Cells[cloumn].Value = Renvenex.DataLibrary.subAudio[0, rowNo];
                     }
                 }
 
@@ -1007,17 +1007,17 @@ namespace VALDANO
                 cloumn = ChannelDgv.Columns.IndexOf(ChannelDgv.Columns[EncodeDgvC.Name]);
                 if (cloumn > 0)
                 {
-                    if (Renvenex.VALDANO.frequency[1, rowNo] > 0)
+                    if (Renvenex.DataLibrary.frequency[1, rowNo] > 0)
                     {
                         ChannelDgv.Rows[rowNo].Cells[cloumn].ReadOnly = false;
                         ChannelDgv.Rows[rowNo].Cells[cloumn].Style.BackColor = Color.White;
-                        if (String.IsNullOrEmpty(Renvenex.VALDANO.subAudio[1, rowNo]))
+                        if (String.IsNullOrEmpty(Renvenex.DataLibrary.subAudio[1, rowNo]))
                         {
                             ChannelDgv.Rows[rowNo].Cells[cloumn].Value = Constant.OFF;
                         }
                         else
                         {
-                            ChannelDgv.Rows[rowNo].Cells[cloumn].Value = Renvenex.VALDANO.subAudio[1, rowNo];
+                            ChannelDgv.Rows[rowNo].Cells[cloumn].Value = Renvenex.DataLibrary.subAudio[1, rowNo];
                         }
                     }
                     else
@@ -1032,31 +1032,31 @@ namespace VALDANO
                 cloumn = ChannelDgv.Columns.IndexOf(ChannelDgv.Columns[ScanAddDgvC.Name]);
                 if (cloumn > 0)
                 {
-                    ChannelDgv.Rows[rowNo].Cells[cloumn].Value = ScanAddDgvC.Items[Renvenex.VALDANO.scanAdd[rowNo]];
+                    ChannelDgv.Rows[rowNo].Cells[cloumn].Value = ScanAddDgvC.Items[Renvenex.DataLibrary.scanAdd[rowNo]];
                 }
                 //頻道鎖
                 cloumn = ChannelDgv.Columns.IndexOf(ChannelDgv.Columns[BCLockDgvC.Name]);
                 if (cloumn > 0)
                 {
-                    ChannelDgv.Rows[rowNo].Cells[cloumn].Value = BCLockDgvC.Items[Renvenex.VALDANO.BCL[rowNo]];
+                    ChannelDgv.Rows[rowNo].Cells[cloumn].Value = BCLockDgvC.Items[Renvenex.DataLibrary.BCL[rowNo]];
                 }
                 //寬窄頻
                 cloumn = ChannelDgv.Columns.IndexOf(ChannelDgv.Columns[BandwidthDgvC.Name]);
                 if (cloumn > 0)
                 {
-                    ChannelDgv.Rows[rowNo].Cells[cloumn].Value = BandwidthDgvC.Items[Renvenex.VALDANO.bandWidth[rowNo]];
+                    ChannelDgv.Rows[rowNo].Cells[cloumn].Value = BandwidthDgvC.Items[Renvenex.DataLibrary.bandWidth[rowNo]];
                 }
                 //功率
                 cloumn = ChannelDgv.Columns.IndexOf(ChannelDgv.Columns[BeatShiftDgvC.Name]);
                 if (cloumn > 0)
                 {
-                    ChannelDgv.Rows[rowNo].Cells[cloumn].Value = BeatShiftDgvC.Items[Renvenex.VALDANO.TxPower[rowNo]];
+                    ChannelDgv.Rows[rowNo].Cells[cloumn].Value = BeatShiftDgvC.Items[Renvenex.DataLibrary.TxPower[rowNo]];
                 }
                 //CH NAME
                 cloumn = ChannelDgv.Columns.IndexOf(ChannelDgv.Columns[channelName.Name]);
                 if (cloumn > 0)
                 {
-                    ChannelDgv.Rows[rowNo].Cells[cloumn].Value = Renvenex.VALDANO.channelName[rowNo];
+                    ChannelDgv.Rows[rowNo].Cells[cloumn].Value = Renvenex.DataLibrary.channelName[rowNo];
                 }
             }
             catch

@@ -323,7 +323,7 @@ namespace VALDANO
                 this.txtModelName.ReadOnly = false;
                 // Factory sees the plain baseband version, replacing any encrypted text from
                 // ShowData.
-                this.txtBasebandVersion.Text = Renvenex.VALDANO.deviceInfo.BasebandVersion;
+                this.txtBasebandVersion.Text = Renvenex.DataLibrary.deviceInfo.BasebandVersion;
                 this.checkBox1.Checked = false;
                 this.checkBox1.Enabled = true;
                 Renvenex.WriteHardInfo = false;
@@ -365,24 +365,24 @@ namespace VALDANO
             try
             {
                 this.isLoad = true;
-                this.txtSerialNumber.Text = Renvenex.VALDANO.deviceInfo.SerialNumber;
-                this.txtModelName.Text = Renvenex.VALDANO.deviceInfo.ModelName;
-                this.txtHWVersion.Text = Renvenex.VALDANO.deviceInfo.HWVersion;
-                this.txtSWVersion.Text = Renvenex.VALDANO.deviceInfo.SWVersion;
-                this.txtFrequencyRange.Text = Renvenex.VALDANO.deviceInfo.FrequencyRange;
+                this.txtSerialNumber.Text = Renvenex.DataLibrary.deviceInfo.SerialNumber;
+                this.txtModelName.Text = Renvenex.DataLibrary.deviceInfo.ModelName;
+                this.txtHWVersion.Text = Renvenex.DataLibrary.deviceInfo.HWVersion;
+                this.txtSWVersion.Text = Renvenex.DataLibrary.deviceInfo.SWVersion;
+                this.txtFrequencyRange.Text = Renvenex.DataLibrary.deviceInfo.FrequencyRange;
                 if (Renvenex.THOperatorMode == OperatorMode.Factory)
                 {
-                    this.txtBasebandVersion.Text = Renvenex.VALDANO.deviceInfo.BasebandVersion;
+                    this.txtBasebandVersion.Text = Renvenex.DataLibrary.deviceInfo.BasebandVersion;
                 }
-                else if (Renvenex.VALDANO.deviceInfo.BasebandVersion != "")
+                else if (Renvenex.DataLibrary.deviceInfo.BasebandVersion != "")
                 {
                     // Outside Factory mode the baseband version is shown only in encrypted form;
                     // an empty value is skipped and the box keeps its previous text.
-                    this.txtBasebandVersion.Text = StringDes.Encrypt(Renvenex.VALDANO.deviceInfo.BasebandVersion);
+                    this.txtBasebandVersion.Text = StringDes.Encrypt(Renvenex.DataLibrary.deviceInfo.BasebandVersion);
                 }
-                this.txtPOCVersion.Text = Renvenex.VALDANO.deviceInfo.POCVersion;
-                this.txtLastProgramDate.Text = Renvenex.VALDANO.deviceInfo.LastProgramDate;
-                this.txtIMEI.Text = Renvenex.VALDANO.deviceInfo.IMEI;
+                this.txtPOCVersion.Text = Renvenex.DataLibrary.deviceInfo.POCVersion;
+                this.txtLastProgramDate.Text = Renvenex.DataLibrary.deviceInfo.LastProgramDate;
+                this.txtIMEI.Text = Renvenex.DataLibrary.deviceInfo.IMEI;
                 this.chkAutoAdd.Checked = Renvenex.AutoAddSerialNo;
             }
             catch (Exception)
@@ -403,7 +403,7 @@ namespace VALDANO
                 // exactly, so renaming a box breaks this lookup; GetProperty returns null and
                 // SetValue then throws.
                 string name = ((TextBox)sender).Name.Substring(3);
-                Renvenex.VALDANO.deviceInfo.GetType().GetProperty(name).SetValue(Renvenex.VALDANO.deviceInfo, ((TextBox)sender).Text, null);
+                Renvenex.DataLibrary.deviceInfo.GetType().GetProperty(name).SetValue(Renvenex.DataLibrary.deviceInfo, ((TextBox)sender).Text, null);
                 // Every edit to any box refreshes AddSerialNo from the serial box, keeping the
                 // auto-increment source in step with what is shown.
                 Renvenex.AddSerialNo = this.txtSerialNumber.Text;

@@ -1,4 +1,3 @@
-
 namespace VALDANO
 {
     /// <summary>
@@ -10,11 +9,6 @@ namespace VALDANO
         /// 数据实例
         /// </summary>
         public static ZalriLinDataLib DataLibrary { get; set; } = new ZalriLinDataLib();
-
-        /// <summary>
-        /// 数据实例（与DataLibrary为同一对象）
-        /// </summary>
-        public static ZalriLinDataLib VALDANO { get { return DataLibrary; } }
 
         /// <summary>
         /// 模式类型 出厂商家 普通用户

@@ -126,12 +126,12 @@ namespace VALDANO
             this.telephone = new Telephone();
             this.userDefine = new UserDefine();
 
-            // Clears 48 contact slots on the shared Renvenex.VALDANO instance, not on this object.
+            // Clears 48 contact slots on the shared Renvenex.DataLibrary instance, not on this object.
             // That array must have at least 48 entries.
             for (i = 0; i < 48; i++)
             {
-                Renvenex.VALDANO.telephone.TelephoneContacter[i] = "";
-                Renvenex.VALDANO.telephone.TelephoneNumber[i] = "";
+                Renvenex.DataLibrary.telephone.TelephoneContacter[i] = "";
+                Renvenex.DataLibrary.telephone.TelephoneNumber[i] = "";
             }
             InitRadio();//Radio 数据结构初始化
         }
