@@ -19,11 +19,11 @@ namespace VALDANO
 
         #region 字串與格式
         public const string OFF = "OFF";
-        public const string EMPatY_STRING = "";
+        public const string EMPTY_STRING = "";
         /// <summary>
         /// 頻道編號格式
         /// </summary>
-        public const string FORMAT_1 = "000";
+        public const string CHANNEL_NO_FORMAT = "000";
         /// <summary>
         /// 第200頻道的編號
         /// </summary>
@@ -31,15 +31,15 @@ namespace VALDANO
         /// <summary>
         /// DCS碼格式，23 → "023"
         /// </summary>
-        public const string FORMAT_2 = "000";
+        public const string DCS_CODE_FORMAT = "000";
         /// <summary>
         /// 頻率格式（MHz，五位小數，保留6.25K步進）
         /// </summary>
-        public const string FORMAT_3 = "0.00000";
+        public const string FREQUENCY_FORMAT = "0.00000";
         /// <summary>
         /// CTCSS格式
         /// </summary>
-        public const string FORMAT_4 = "0.0";
+        public const string CTCSS_FORMAT = "0.0";
         public const string D = "D";
         public const string N = "N";
         public const string I = "I";

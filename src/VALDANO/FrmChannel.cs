@@ -254,13 +254,13 @@ namespace VALDANO
             strLow = ZalriLinUITextLib.uiTextArry[3][23];
 
             // Column 0 holds the channel label, not data. Rows 1 to 199 get their number in
-            // Constant.FORMAT_1, and the last row is labelled Constant.ZERO_STRING instead of 200.
+            // Constant.CHANNEL_NO_FORMAT, and the last row is labelled Constant.ZERO_STRING instead of 200.
             ChannelDgv.RowCount = 200;
             strDataErrorMsg = ZalriLinUITextLib.uiTextArry[12][1];
 
             for (int i = 1; i < 200; i++)
             {
-                ChannelDgv[0, i - 1].Value = i.ToString(Constant.FORMAT_1);
+                ChannelDgv[0, i - 1].Value = i.ToString(Constant.CHANNEL_NO_FORMAT);
             }
             ChannelDgv[0, 199].Value = Constant.ZERO_STRING;
         }
@@ -330,7 +330,7 @@ namespace VALDANO
 
                         if (Renvenex.DataLibrary.frequency[0, indexDgv] > 0)
                         {
-                            ChannelDgv.Rows[indexDgv].Cells[cloumnEX].Value = Renvenex.DataLibrary.frequency[0, indexDgv].ToString(Constant.FORMAT_3);
+                            ChannelDgv.Rows[indexDgv].Cells[cloumnEX].Value = Renvenex.DataLibrary.frequency[0, indexDgv].ToString(Constant.FREQUENCY_FORMAT);
                             for (rows = cloumnEX + 1; rows < ChannelDgv.ColumnCount; rows++)
                             {
                                 ChannelDgv.Rows[indexDgv].Cells[rows].ReadOnly = false;
@@ -339,10 +339,10 @@ namespace VALDANO
                         }
                         else
                         {
-                            ChannelDgv.Rows[indexDgv].Cells[cloumnEX].Value = Constant.EMPatY_STRING;
+                            ChannelDgv.Rows[indexDgv].Cells[cloumnEX].Value = Constant.EMPTY_STRING;
                             for (rows = cloumnEX + 1; rows < ChannelDgv.ColumnCount; rows++)
                             {
-                                ChannelDgv.Rows[indexDgv].Cells[rows].Value = Constant.EMPatY_STRING;
+                                ChannelDgv.Rows[indexDgv].Cells[rows].Value = Constant.EMPTY_STRING;
                                 ChannelDgv.Rows[indexDgv].Cells[rows].ReadOnly = true;
                                 ChannelDgv.Rows[indexDgv].Cells[rows].Style.BackColor = this.BackColor;
                             }
@@ -366,11 +366,11 @@ namespace VALDANO
 
                         if (Renvenex.DataLibrary.frequency[1, indexDgv] > 0)
                         {
-                            ChannelDgv.Rows[indexDgv].Cells[cloumnEX].Value = Renvenex.DataLibrary.frequency[1, indexDgv].ToString(Constant.FORMAT_3);
+                            ChannelDgv.Rows[indexDgv].Cells[cloumnEX].Value = Renvenex.DataLibrary.frequency[1, indexDgv].ToString(Constant.FREQUENCY_FORMAT);
                         }
                         else
                         {
-                            ChannelDgv.Rows[indexDgv].Cells[cloumnEX].Value = Constant.EMPatY_STRING;
+                            ChannelDgv.Rows[indexDgv].Cells[cloumnEX].Value = Constant.EMPTY_STRING;
                         }
                     }
                     #endregion
@@ -399,7 +399,7 @@ namespace VALDANO
                         }
                         else
                         {
-                            ChannelDgv.Rows[indexDgv].Cells[cloumnEX].Value = Constant.EMPatY_STRING;
+                            ChannelDgv.Rows[indexDgv].Cells[cloumnEX].Value = Constant.EMPTY_STRING;
                             ChannelDgv.Rows[indexDgv].Cells[cloumnEX].ReadOnly = true;
                             ChannelDgv.Rows[indexDgv].Cells[cloumnEX].Style.BackColor = this.BackColor;
                         }
@@ -656,7 +656,7 @@ namespace VALDANO
                         {
                             ChannelDgv.Rows[rowx].Cells[cloumnx].ReadOnly = true;
                             ChannelDgv.Rows[rowx].Cells[cloumnx].Style.BackColor = this.BackColor;
-                            ChannelDgv.Rows[rowx].Cells[cloumnx].Value = Constant.EMPatY_STRING;
+                            ChannelDgv.Rows[rowx].Cells[cloumnx].Value = Constant.EMPTY_STRING;
                         }
                     }
                     break;
@@ -794,7 +794,7 @@ namespace VALDANO
             }
             if (frequency1 == 0)
             {
-                return Constant.EMPatY_STRING;
+                return Constant.EMPTY_STRING;
             }
             // Out-of-range input is clamped to the nearest limit rather than rejected.
             if (frequency1 > Renvenex.DataLibrary.maxFrequency)
@@ -831,7 +831,7 @@ namespace VALDANO
                 }
             }
 
-            return frequency1.ToString(Constant.FORMAT_3);
+            return frequency1.ToString(Constant.FREQUENCY_FORMAT);
         }
         #endregion
 
@@ -855,11 +855,11 @@ namespace VALDANO
                 && subAudios.EndsWith(Constant.N, true, null))
             {
                 // Trim strips only leading and trailing D/N letters. The digits left are
-                // reformatted with Constant.FORMAT_2 between the same prefix and suffix.
+                // reformatted with Constant.DCS_CODE_FORMAT between the same prefix and suffix.
                 subAudios = subAudios.Trim(new Char[] { 'D', 'd', 'N', 'n' });
                 try
                 {
-                    subAudios = Constant.D + Convert.ToInt32(subAudios).ToString(Constant.FORMAT_2) + Constant.N;
+                    subAudios = Constant.D + Convert.ToInt32(subAudios).ToString(Constant.DCS_CODE_FORMAT) + Constant.N;
                     // A code containing the digit 8 or 9 is not accepted and is replaced by
                     // Constant.D023N. This test runs on the whole rebuilt string.
                     if (subAudios.IndexOf('8') < 0 && subAudios.IndexOf('9') < 0)
@@ -885,7 +885,7 @@ namespace VALDANO
                 subAudios = subAudios.Trim(new Char[] { 'D', 'd', 'I', 'i' });
                 try
                 {
-                    subAudios = Constant.D + Convert.ToInt32(subAudios).ToString(Constant.FORMAT_2) + Constant.I;
+                    subAudios = Constant.D + Convert.ToInt32(subAudios).ToString(Constant.DCS_CODE_FORMAT) + Constant.I;
                     if (subAudios.IndexOf('8') < 0 && subAudios.IndexOf('9') < 0)
                     {
                         return subAudios;
@@ -903,7 +903,7 @@ namespace VALDANO
             }
             try
             {
-                // A numeric tone is clamped to 60..260 and formatted with Constant.FORMAT_4.
+                // A numeric tone is clamped to 60..260 and formatted with Constant.CTCSS_FORMAT.
                 // Example: 300 becomes 260.
                 d0 = Convert.ToDouble(subAudios);
                 if (d0 > 260)
@@ -914,7 +914,7 @@ namespace VALDANO
                 {
                     d0 = 60;
                 }
-                subAudios = d0.ToString(Constant.FORMAT_4);
+                subAudios = d0.ToString(Constant.CTCSS_FORMAT);
             }
             catch
             {
@@ -942,7 +942,7 @@ namespace VALDANO
                 {
                     if (Renvenex.DataLibrary.frequency[0, rowNo] > 0)
                     {
-                        ChannelDgv.Rows[rowNo].Cells[cloumn].Value = Renvenex.DataLibrary.frequency[0, rowNo].ToString(Constant.FORMAT_3);
+                        ChannelDgv.Rows[rowNo].Cells[cloumn].Value = Renvenex.DataLibrary.frequency[0, rowNo].ToString(Constant.FREQUENCY_FORMAT);
                         for (int indexDgv = cloumn + 1; indexDgv < ChannelDgv.ColumnCount; indexDgv++)
                         {
                             ChannelDgv.Rows[rowNo].Cells[indexDgv].ReadOnly = false;
@@ -951,12 +951,12 @@ namespace VALDANO
                     }
                     else
                     {
-                        ChannelDgv.Rows[rowNo].Cells[cloumn].Value = Constant.EMPatY_STRING;
+                        ChannelDgv.Rows[rowNo].Cells[cloumn].Value = Constant.EMPTY_STRING;
                         for (int indexDgv = cloumn + 1; indexDgv < ChannelDgv.ColumnCount; indexDgv++)
                         {
                             ChannelDgv.Rows[rowNo].Cells[indexDgv].ReadOnly = true;
                             ChannelDgv.Rows[rowNo].Cells[indexDgv].Style.BackColor = this.BackColor;
-                            ChannelDgv.Rows[rowNo].Cells[indexDgv].Value = Constant.EMPatY_STRING;
+                            ChannelDgv.Rows[rowNo].Cells[indexDgv].Value = Constant.EMPTY_STRING;
                         }
                         Renvenex.DataLibrary.frequency[0, rowNo] = 0;
                         Renvenex.DataLibrary.frequency[1, rowNo] = 0;
@@ -966,7 +966,7 @@ namespace VALDANO
                         Renvenex.DataLibrary.BCL[rowNo] = 0;
                         Renvenex.DataLibrary.bandWidth[rowNo] = 0;
                         Renvenex.DataLibrary.TxPower[rowNo] = 0;
-                        Renvenex.DataLibrary.channelName[rowNo] = Constant.EMPatY_STRING;
+                        Renvenex.DataLibrary.channelName[rowNo] = Constant.EMPTY_STRING;
 
                         // Cleared before the early return, because the clear at the end is skipped
                         // on this path.
@@ -981,11 +981,11 @@ namespace VALDANO
                 {
                     if (Renvenex.DataLibrary.frequency[1, rowNo] > 0)
                     {
-                        ChannelDgv.Rows[rowNo].Cells[cloumn].Value = Renvenex.DataLibrary.frequency[1, rowNo].ToString(Constant.FORMAT_3);
+                        ChannelDgv.Rows[rowNo].Cells[cloumn].Value = Renvenex.DataLibrary.frequency[1, rowNo].ToString(Constant.FREQUENCY_FORMAT);
                     }
                     else
                     {
-                        ChannelDgv.Rows[rowNo].Cells[cloumn].Value = Constant.EMPatY_STRING;
+                        ChannelDgv.Rows[rowNo].Cells[cloumn].Value = Constant.EMPTY_STRING;
                     }
                 }
 
@@ -1024,7 +1024,7 @@ namespace VALDANO
                     {
                         ChannelDgv.Rows[rowNo].Cells[cloumn].ReadOnly = true;
                         ChannelDgv.Rows[rowNo].Cells[cloumn].Style.BackColor = this.BackColor;
-                        ChannelDgv.Rows[rowNo].Cells[cloumn].Value = Constant.EMPatY_STRING;
+                        ChannelDgv.Rows[rowNo].Cells[cloumn].Value = Constant.EMPTY_STRING;
                     }
                 }
 

@@ -131,9 +131,9 @@ namespace VALDANO
             if ((value & 0x8000) != 0)
             {
                 int code = Convert.ToInt32(Convert.ToString(value & 0x3FFF, 8));
-                return Constant.D + code.ToString(Constant.FORMAT_2) + ((value & 0x4000) != 0 ? Constant.I : Constant.N);
+                return Constant.D + code.ToString(Constant.DCS_CODE_FORMAT) + ((value & 0x4000) != 0 ? Constant.I : Constant.N);
             }
-            return (value / 10.0).ToString(Constant.FORMAT_4, CultureInfo.InvariantCulture);
+            return (value / 10.0).ToString(Constant.CTCSS_FORMAT, CultureInfo.InvariantCulture);
         }
 
         /// <summary>
