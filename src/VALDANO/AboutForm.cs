@@ -93,7 +93,7 @@ namespace VALDANO
             // ThisNameLab
             // 
             this.ThisNameLab.AutoSize = true;
-            this.ThisNameLab.Location = new Point(230, 0x5a);
+            this.ThisNameLab.Location = new Point(230, 90);
             this.ThisNameLab.Name = "ThisNameLab";
             this.ThisNameLab.Size = new Size(35, 12);
             this.ThisNameLab.TabIndex = 2;
@@ -102,7 +102,7 @@ namespace VALDANO
             // ThisVersionLab
             // 
             this.ThisVersionLab.AutoSize = true;
-            this.ThisVersionLab.Location = new Point(230, 0x79);
+            this.ThisVersionLab.Location = new Point(230, 121);
             this.ThisVersionLab.Name = "ThisVersionLab";
             this.ThisVersionLab.Size = new Size(35, 12);
             this.ThisVersionLab.TabIndex = 6;
@@ -111,16 +111,16 @@ namespace VALDANO
             // ThisPublishedLab
             // 
             this.ThisPublishedLab.AutoSize = true;
-            this.ThisPublishedLab.Location = new Point(230, 0x96);
+            this.ThisPublishedLab.Location = new Point(230, 150);
             this.ThisPublishedLab.Name = "ThisPublishedLab";
-            this.ThisPublishedLab.Size = new Size(0x2f, 12);
+            this.ThisPublishedLab.Size = new Size(47, 12);
             this.ThisPublishedLab.TabIndex = 7;
             this.ThisPublishedLab.Text = "undefined";
             // 
             // NameLab
             // 
             this.NameLab.AutoSize = true;
-            this.NameLab.Location = new Point(0x7c, 0x5a);
+            this.NameLab.Location = new Point(124, 90);
             this.NameLab.Name = "NameLab";
             this.NameLab.Size = new Size(83, 12);
             this.NameLab.TabIndex = 1;
@@ -129,27 +129,27 @@ namespace VALDANO
             // VersionLab
             // 
             this.VersionLab.AutoSize = true;
-            this.VersionLab.Location = new Point(0x7c, 0x79);
+            this.VersionLab.Location = new Point(124, 121);
             this.VersionLab.Name = "VersionLab";
-            this.VersionLab.Size = new Size(0x2f, 12);
+            this.VersionLab.Size = new Size(47, 12);
             this.VersionLab.TabIndex = 3;
             this.VersionLab.Text = "版本号：";
             // 
             // PublishedLab
             // 
             this.PublishedLab.AutoSize = true;
-            this.PublishedLab.Location = new Point(0x7c, 150);
+            this.PublishedLab.Location = new Point(124, 150);
             this.PublishedLab.Name = "PublishedLab";
-            this.PublishedLab.Size = new Size(0x3b, 12);
+            this.PublishedLab.Size = new Size(59, 12);
             this.PublishedLab.TabIndex = 4;
             this.PublishedLab.Text = "发行日期：";
             // 
             // CloseBtn
             // 
             this.CloseBtn.AutoSize = true;
-            this.CloseBtn.Location = new Point(0x17a, 0xae);
+            this.CloseBtn.Location = new Point(378, 174);
             this.CloseBtn.Name = "CloseBtn";
-            this.CloseBtn.Size = new Size(0x4b, 0x17);
+            this.CloseBtn.Size = new Size(75, 23);
             this.CloseBtn.TabIndex = 9;
             this.CloseBtn.Text = "关闭";
             this.CloseBtn.UseVisualStyleBackColor = true;
@@ -158,7 +158,7 @@ namespace VALDANO
             // ThisCopyrightLab
             // 
             this.ThisCopyrightLab.AutoSize = true;
-            this.ThisCopyrightLab.Location = new Point(230, 0xb5);
+            this.ThisCopyrightLab.Location = new Point(230, 181);
             this.ThisCopyrightLab.Name = "ThisCopyrightLab";
             this.ThisCopyrightLab.Size = new Size(35, 12);
             this.ThisCopyrightLab.TabIndex = 10;
@@ -167,9 +167,9 @@ namespace VALDANO
             // linkLabel1
             // 
             this.linkLabel1.AutoSize = true;
-            this.linkLabel1.Location = new Point(0x80, 0xb3);
+            this.linkLabel1.Location = new Point(128, 179);
             this.linkLabel1.Name = "linkLabel1";
-            this.linkLabel1.Size = new Size(0x89, 12);
+            this.linkLabel1.Size = new Size(137, 12);
             this.linkLabel1.TabIndex = 11;
             this.linkLabel1.TabStop = true;
             this.linkLabel1.Text = "linkLabel1";
@@ -179,7 +179,7 @@ namespace VALDANO
             // 
             base.AutoScaleDimensions = new SizeF(6f, 12f);
             base.AutoScaleMode = AutoScaleMode.Font;
-            base.ClientSize = new Size(0x1d1, 0xd0);
+            base.ClientSize = new Size(465, 208);
             base.Controls.Add(this.linkLabel1);
             base.Controls.Add(this.ThisCopyrightLab);
             base.Controls.Add(this.CloseBtn);
