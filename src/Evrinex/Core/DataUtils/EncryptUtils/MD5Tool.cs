@@ -48,15 +48,7 @@ namespace Evrinex.Core.DataUtils.EncryptUtils
 
         public static string toMD5(string password)
         {
-            MD5 md = null;
-            try
-            {
-                md = MD5.Create();
-            }
-            catch (Exception)
-            {
-                throw;
-            }
+            MD5 md = MD5.Create();
             StringBuilder mays = new StringBuilder();
             mays.Append("7a.faq(_>");
             mays.Append(password);
