@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Reflection;
 using System.Windows.Forms;
-using VALDANO;
 using System.IO;
 using System.Drawing;
 
@@ -25,7 +24,7 @@ namespace VALDANO
             this.PublishedLab.Text = ZalriLinUITextLib.uiTextArry[9][3];
             this.ThisNameLab.Text = Assembly.GetEntryAssembly().GetName().Name;
 
-            this.ThisVersionLab.Text = string.Format("{0}", Assembly.GetEntryAssembly().GetName().Version.ToString());
+            this.ThisVersionLab.Text = Assembly.GetEntryAssembly().GetName().Version.ToString();
             FileInfo fileInfo = new FileInfo(Assembly.GetEntryAssembly().Location);
             this.ThisPublishedLab.Text = fileInfo.LastWriteTime.ToString();
             this.ThisCopyrightLab.Text = ZalriLinUITextLib.uiTextArry[9][5];

@@ -12,19 +12,18 @@ namespace VALDANO
         /// </summary>
         /// <param name="Str"></param>
         /// <returns></returns>
-        public static byte[] HexToString(string Str)
+        public static byte[] HexToBytes(string Str)
         {
             // Splits on single spaces and parses each token as hex, e.g. "0A FF 10" gives {0x0A,
             // 0xFF, 0x10}. A doubled or trailing space makes an empty token, which throws. Values
             // above 0xFF are truncated by the cast.
             string[] strList = Str.Split(' ');
-            byte[] str = new byte[strList.Length];
-            for (int i = 0; i < str.Length; i++)
+            byte[] bytes = new byte[strList.Length];
+            for (int i = 0; i < bytes.Length; i++)
             {
-                int a = Convert.ToInt32(strList[i], 16);
-                str[i] = (byte)a;
+                bytes[i] = (byte)Convert.ToInt32(strList[i], 16);
             }
-            return str;
+            return bytes;
         }
 
         /// <summary>

@@ -81,7 +81,7 @@ namespace VALDANO.Tests
         [Fact]
         public void UtilsConvertHexAndCountOn()
         {
-            Assert.Equal(new byte[] { 0x0A, 0xFF, 0x10 }, Utils.HexToString("0A FF 10"));
+            Assert.Equal(new byte[] { 0x0A, 0xFF, 0x10 }, Utils.HexToBytes("0A FF 10"));
             Assert.Equal("AB00100", Utils.AddSerialNo("AB00099", true));
             Assert.Equal("X100000", Utils.AddSerialNo("X99999", true));
             Assert.Equal("AB12", Utils.AddSerialNo("AB12", true));
