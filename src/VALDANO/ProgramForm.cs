@@ -10,7 +10,7 @@ namespace VALDANO
     /// Reads or writes the radio's whole block memory over the serial port on a background worker.
     /// The buttons are hidden, and a timer starts the run on its own.
     /// </summary>
-    public class ProgramForm : VALDANO.FrmParent
+    public class ProgramForm : FrmParent
     {
         private bool showPassword = false;
         private bool IsProgram;
@@ -484,7 +484,7 @@ namespace VALDANO
             // 
             this.ProgramPGBar.Location = new System.Drawing.Point(12, 22);
             this.ProgramPGBar.Maximum = 167;
-            this.ProgramPGBar.Name = "";
+            this.ProgramPGBar.Name = "ProgramPGBar";
             this.ProgramPGBar.Size = new System.Drawing.Size(436, 23);
             this.ProgramPGBar.Step = 1;
             this.ProgramPGBar.Style = System.Windows.Forms.ProgressBarStyle.Continuous;
@@ -494,7 +494,7 @@ namespace VALDANO
             // 
             this.OKBtn.AutoSize = true;
             this.OKBtn.Location = new System.Drawing.Point(117, 76);
-            this.OKBtn.Name = "";
+            this.OKBtn.Name = "OKBtn";
             this.OKBtn.Size = new System.Drawing.Size(75, 26);
             this.OKBtn.TabIndex = 0;
             this.OKBtn.Text = "";
@@ -507,7 +507,7 @@ namespace VALDANO
             this.CancelBtn.AutoSize = true;
             this.CancelBtn.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.CancelBtn.Location = new System.Drawing.Point(282, 76);
-            this.CancelBtn.Name = "";
+            this.CancelBtn.Name = "CancelBtn";
             this.CancelBtn.Size = new System.Drawing.Size(75, 26);
             this.CancelBtn.TabIndex = 1;
             this.CancelBtn.Text = "";
@@ -526,7 +526,7 @@ namespace VALDANO
             // 
             this.label1.AutoSize = true;
             this.label1.Location = new System.Drawing.Point(122, 55);
-            this.label1.Name = "";
+            this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(29, 12);
             this.label1.TabIndex = 2;
             this.label1.Text = "";
@@ -535,7 +535,7 @@ namespace VALDANO
             // txtPassword
             // 
             this.txtPassword.Location = new System.Drawing.Point(165, 51);
-            this.txtPassword.Name = "";
+            this.txtPassword.Name = "txtPassword";
             this.txtPassword.Size = new System.Drawing.Size(192, 21);
             this.txtPassword.TabIndex = 0;
             this.txtPassword.Visible = false;
@@ -544,7 +544,7 @@ namespace VALDANO
             // 
             this.pictureBox1.Image = global::VALDANO.Properties.Resources.close;
             this.pictureBox1.Location = new System.Drawing.Point(361, 46);
-            this.pictureBox1.Name = "";
+            this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(45, 30);
             this.pictureBox1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             this.pictureBox1.TabIndex = 3;
@@ -573,7 +573,7 @@ namespace VALDANO
             this.Controls.Add(this.ProgramPGBar);
             this.DoubleBuffered = true;
             this.HelpButton = true;
-            this.Name = "";
+            this.Name = "ProgramForm";
             this.Text = "";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ProgramForm_FormClosing);
             this.Load += new System.EventHandler(this.ProgramForm_Load);
