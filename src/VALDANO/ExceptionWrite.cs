@@ -20,7 +20,7 @@ namespace VALDANO
         /// Doubles as the lock object below, so every writer that locks it is serialized by one
         /// monitor.
         /// </summary>
-        private static string Log = LogPath + LogName + "";
+        private static string Log = LogPath + LogName;
 
 
         private static System.Threading.ReaderWriterLockSlim LogWriteLock = new System.Threading.ReaderWriterLockSlim();
