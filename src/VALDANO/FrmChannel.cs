@@ -254,7 +254,8 @@ namespace VALDANO
             strLow = ZalriLinUITextLib.uiTextArry[3][23];
 
             // Column 0 holds the channel label, not data. Rows 1 to 199 get their number in
-            // Constant.CHANNEL_NO_FORMAT, and the last row is labelled Constant.ZERO_STRING instead of 200.
+            // Constant.CHANNEL_NO_FORMAT, and the last row is labelled Constant.ZERO_STRING instead
+            // of 200.
             ChannelDgv.RowCount = 200;
             strDataErrorMsg = ZalriLinUITextLib.uiTextArry[12][1];
 

@@ -126,8 +126,8 @@ namespace VALDANO
             this.telephone = new Telephone();
             this.userDefine = new UserDefine();
 
-            // Clears 48 contact slots on the shared Renvenex.DataLibrary instance, not on this object.
-            // That array must have at least 48 entries.
+            // Clears 48 contact slots on the shared Renvenex.DataLibrary instance, not on this
+            // object. That array must have at least 48 entries.
             for (i = 0; i < 48; i++)
             {
                 Renvenex.DataLibrary.telephone.TelephoneContacter[i] = "";
